@@ -1,0 +1,684 @@
+/*
+ * Renders tabular data as a list of custom row controls: one optional header row followed by one
+ * row per record, all sized from the same column-width calculation. DataBinding reads DataSource,
+ * which may be a DataTable or an IList. It clears the items, builds the header through
+ * CreateHeadRow, and then adds a row per record with NewRow or AddNewRow, filling cells by column
+ * position for tables or by property name for objects. Lists that implement INotifyBindingData
+ * stay connected after binding, so later item additions and property changes update the rows in
+ * place. Selection is tracked by a single Index, and each row's selection event clears the
+ * previously selected row.
+ */
+using DSkin.Controls;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Linq;
+
+namespace BRADARA.Common.Controls.DSkinExt
+{
+    public class TordazaGridView : DSkinListBox
+    {
+        #region 变量处理
+
+        /// <summary>
+        /// Ordered column definitions. Each entry supplies a header caption, a Key matched against
+        /// property names when binding objects, and a width that is either fixed or a ratio.
+        /// </summary>
+        private TordazaGridViewColumns _Columns = new TordazaGridViewColumns();
+
+        private int _HeadHeight = 40;
+
+        /// <summary>
+        /// Backing value for CellBackground, copied into the shared cell style the first time that
+        /// style is built.
+        /// </summary>
+        public Color _CellBackground = Color.White;
+        private Color _CellForeground;
+        [DefaultValue(typeof(Color), "Highlight")]
+        public Color _CellHoverground;
+        public Color _CellSelectedground;
+
+        /// <summary>
+        /// Built lazily by the DefaultHeadCellStyle getter and then reused for every header cell.
+        /// </summary>
+        private TordazaGridViewHeadCellStyle _DefaultHeadCellStyle;
+        private TordazaGridViewCellStyle _DefaultCellStyle;
+
+        #endregion
+
+        #region 构造
+
+        /// <summary>
+        /// In the designer the column list is replaced with one sample column and a one-row table
+        /// bound to it, so the control has visible content on the design surface.
+        /// </summary>
+        public TordazaGridView()
+        {
+            Columns = new TordazaGridViewColumns();
+
+                //设计器的默认表头-------
+                if (this.DesignMode)
+                {
+                    Columns.Clear();
+
+                    this.HeadFont = new Font("微软雅黑", 9F);
+                    this.HeadHeight = 40;
+                    this.RowHeight = 32;
+                    this.Columns.Add(new TordazaGridViewHeadCellStyle("列1", "列1", 50));
+
+                    DataTable dt = new DataTable();
+                    dt.Columns.Add(new DataColumn("列1", typeof(string)));
+                    DataRow drow = dt.NewRow();
+                    drow[0] = "数据1";
+                    dt.Rows.Add(drow);
+
+                    this.DataSource = dt;
+                    DataBinding();
+                }
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 是否设计时状态
+        /// </summary>
+        protected bool DesignMode
+        {
+            // Reports design time either when LicenseManager is in Designtime mode or when the
+            // hosting process is named DEVENV, compared case-insensitively through ToUpper.
+            get
+            {
+                bool returnValue = false;
+                if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
+                    returnValue = true;
+                else if (Process.GetCurrentProcess().ProcessName.ToUpper().Equals("DEVENV"))
+                    returnValue = true;
+                return returnValue;
+            }
+        }
+
+        /// <summary>
+        /// 单元格间边距
+        /// </summary>
+        [Localizable(true)]
+        public Padding CellPadding { get; set; }
+
+        /// <summary>
+        /// 表头是否可见
+        /// </summary>
+        public bool ShowHead { get; set; }
+
+        /// <summary>
+        /// 获取各个列的宽度
+        /// </summary>
+        /// <param name="maxWidth">最大宽度</param>
+        /// <returns></returns>
+        private List<int> GetColumnWidth(int maxWidth)
+        {
+            // Uses two passes: the first totals the ratio weights and the fixed widths, and the
+            // second shares the remaining width among the ratio columns. For example, with
+            // maxWidth 500, a fixed 100 column and ratios 1 and 3, the ratio columns get
+            // (400*1/4)=100 and (400*3/4)=300. Integer division truncates, so the ratio columns
+            // can come out a few pixels short of the total. The division only runs for a column
+            // with Rate > 0, so the rate total is never zero when it is used.
+            List<int> colList = new List<int>();
+
+            int rate = 0;
+            int width = 0;
+            foreach (TordazaGridViewHeadCellStyle item in this.Columns)
+            {
+                if(item.ColumnWidth.Rate > 0)
+                {
+                    rate += item.ColumnWidth.Rate;
+                }
+                else
+                {
+                    width += item.ColumnWidth.Width;
+                }
+            }
+
+            foreach (TordazaGridViewHeadCellStyle item in this.Columns)
+            {
+                if(item.ColumnWidth.Rate > 0)
+                {
+                    // If the fixed widths already exceed maxWidth, this difference is negative and
+                    // the ratio columns receive negative widths.
+                    int colwidth = (maxWidth - width) * item.ColumnWidth.Rate / rate;
+                    colList.Add(colwidth);
+                }
+                else
+                {
+                    colList.Add(item.ColumnWidth.Width);
+                }
+            }
+
+            return colList;
+        }
+
+        #region 属性
+
+        /// <summary>
+        /// 列集合
+        /// </summary>
+        [Browsable(false)]
+        public TordazaGridViewColumns Columns
+        {
+            get
+            {
+                return _Columns;
+            }
+            set
+            {
+                _Columns = value;
+            }
+        }
+
+        /// <summary>
+        /// 头部文字高度
+        /// </summary>
+        [DefaultValue(40)]
+        public int HeadHeight
+        {
+            get
+            {
+                return _HeadHeight;
+            }
+            set
+            {
+                _HeadHeight = value;
+            }
+        }
+
+        /// <summary>
+        /// 头的背景颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "ControlDark")]
+        public Color HeadBackground { get; set; }
+
+        /// <summary>
+        /// 头单元格默认背景颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "Control")]
+        public Color HeadCellBackground { get; set; }
+
+        /// <summary>
+        /// 头单元格默认文字颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "Control")]
+        public Color HeadCellForeground { get; set; }
+
+        /// <summary>
+        /// 头单元格的鼠标悬浮色
+        /// </summary>
+        [DefaultValue(typeof(Color), "ControlLight")]
+        public Color HeadCellHoverground { get; set; }
+
+        public Font HeadFont { get; set; }
+
+        /// <summary>
+        /// 行高
+        /// </summary>
+        [DefaultValue(35)]
+        public int RowHeight { get; set; }
+
+        /// <summary>
+        /// 行背景颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "ControlDark")]
+        public Color RowBackground { get; set; }
+
+        /// <summary>
+        /// 单元格背景颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "Control")]
+        public Color CellBackground 
+        {
+            get
+            {
+                return _CellBackground;
+            }
+            set
+            {
+                _CellBackground = value;
+            }
+        }
+
+        /// <summary>
+        /// 单元格文本颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "ControlDark")]
+        public Color CellForeground
+        {
+            get
+            {
+                return _CellForeground;
+            }
+            set
+            {
+                _CellForeground = value;
+            }
+        }
+
+        /// <summary>
+        /// 鼠标悬浮色
+        /// </summary>
+        public Color CellHoverground
+        {
+            get
+            {
+                return _CellHoverground;
+            }
+            set
+            {
+                _CellHoverground = value;
+            }
+        }
+
+        /// <summary>
+        /// 单元格选中时颜色
+        /// </summary>
+        [DefaultValue(typeof(Color), "Highlight")]
+        public Color CellSelectedground
+        {
+            get
+            {
+                return _CellSelectedground;
+            }
+            set
+            {
+                _CellSelectedground = value;
+            }
+        }
+
+        /// <summary>
+        /// 默认的单元格样本
+        /// </summary>
+        [Browsable(false)]
+        public TordazaGridViewHeadCellStyle DefaultHeadCellStyle
+        {
+            // The style is built once from the HeadCell* colours and HeadFont at first access.
+            // Changing those properties afterwards does not change the cached style.
+            get
+            {
+                if (_DefaultHeadCellStyle != null)
+                    return _DefaultHeadCellStyle;
+                else
+                {
+                    _DefaultHeadCellStyle = new TordazaGridViewHeadCellStyle();
+                    _DefaultHeadCellStyle.Foreground = HeadCellForeground;
+                    _DefaultHeadCellStyle.Background = HeadCellBackground;
+                    _DefaultHeadCellStyle.Hoverground = HeadCellHoverground;
+                    _DefaultHeadCellStyle.Font = HeadFont;
+
+                    return _DefaultHeadCellStyle;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 默认的单元格样本
+        /// </summary>
+        private TordazaGridViewCellStyle DefaultCellStyle
+        {
+            // One style instance is cached and shared by every data cell, so a change made to any
+            // cell's CellStyle shows up in all of them.
+            get
+            {
+                if (_DefaultCellStyle != null)
+                    return _DefaultCellStyle;
+                else
+                {
+                    _DefaultCellStyle = new TordazaGridViewCellStyle();
+                    _DefaultCellStyle.Foreground = this._CellForeground;
+                    _DefaultCellStyle.Background = this._CellBackground;
+                    _DefaultCellStyle.Hoverground = this._CellHoverground;
+                    _DefaultCellStyle.Pressedground = this._CellSelectedground;
+
+                    _DefaultHeadCellStyle.Font = this.Font;
+
+                    return _DefaultCellStyle;
+                }
+            }
+        }
+
+        public object DataSource { get; set; }
+
+        #endregion
+
+        #region 方法 
+
+        private void CreateHeadRow()
+        {
+            // Column widths come from the control's current Width, so the header only matches
+            // later resizing if the rows are rebuilt.
+            TordazaGridViewHeadRow headRow =  new TordazaGridViewHeadRow(GetColumnWidth(this.Width).ToArray());
+            headRow.BackgroundRender.Radius = this.DuiBackgroundRender.Radius;
+            headRow.BackgroundRender.RenderBorders = true;
+            headRow.BackgroundRender.BorderWidth = 0;
+            headRow.BackgroundRender.BorderColor = this.HeadBackground;
+
+            // Gets one pixel more than HeadHeight.
+            headRow.Height = this.HeadHeight + 1;
+            headRow.BackColor = this.HeadBackground;
+            if (this.DefaultHeadCellStyle.Font != null)
+                headRow.Font = DefaultHeadCellStyle.Font;
+
+            // Each header cell's CellIndex gives its column position, so a click handler can tell
+            // which column was clicked.
+            int index = 0;
+            foreach (TordazaGridViewHeadCellStyle col in this.Columns)
+            {
+                TordazaGridViewHeadCell headCell = new TordazaGridViewHeadCell()
+                {
+                    Text = col.Caption,
+                    CellStyle = this.DefaultHeadCellStyle
+                };
+                headCell.CellIndex = index;
+                headCell.OnCellClicked += new EventHandler(headCell_OnCellClicked);
+                headRow.AddHead(headCell, CellPadding);
+                index++;
+            }
+
+            // The header row is built and wired even when ShowHead is false; it is simply never
+            // added to Items.
+            if (ShowHead)
+                this.Items.Add(headRow);
+
+            this.LayoutContent();
+        }
+
+        void headCell_OnCellClicked(object sender, EventArgs e)
+        {
+            // Forwards a header cell click to OnHeadCellClicked with the clicked cell as sender.
+            // Nothing happens if no handler is attached.
+            if(this.OnHeadCellClicked != null)
+            {
+                OnHeadCellClicked(sender, e);
+            }
+        }
+
+        #region 添加行方法
+
+        /// <summary>
+        /// 创建一个新行
+        /// </summary>
+        /// <returns></returns>
+        public TordazaGridViewRow NewRow()
+        {
+            // Creates one empty cell per column using the same widths as the header. Layout is
+            // suspended while the cells are added so the row lays out only once.
+            TordazaGridViewRow viewRow = new TordazaGridViewRow(GetColumnWidth(this.Width).ToArray());
+            viewRow.BackColor = this.RowBackground;
+            viewRow.Height = this.RowHeight;
+            viewRow.SuspendLayout();
+            foreach (var item in Columns)
+            {
+                TordazaGridViewCell cell = new TordazaGridViewCell();
+                cell.CellStyle = DefaultCellStyle;
+                // This sets the alignment on the shared DefaultCellStyle instance, so every cell
+                // ends up centred.
+                cell.CellStyle.CellAlign = ContentAlignment.MiddleCenter;
+                viewRow.AddCell(cell, this.CellPadding);
+            }
+            viewRow.ResumeLayout();
+
+            return viewRow;
+        }
+
+        /// <summary>
+        /// Position in Items of the currently selected row. Rows store their Index as Items.Count
+        /// at the moment they are added, so the value includes the header row when ShowHead is
+        /// true.
+        /// </summary>
+        public int Index { get; private set; }
+
+        void viewRow_OnSelectedChanged(object sender, EventArgs e)
+        {
+            TordazaGridViewRow row = sender as TordazaGridViewRow;
+            // Only a row becoming selected is handled. The row at the stored Index is deselected
+            // before Index moves to the new row, which keeps at most one row selected.
+            if (row != null && row.Selected)
+            {
+                if(Index >= 0 && Index < this.Items.Count)
+                {
+                    TordazaGridViewRow selectedRow = this.Items[Index] as TordazaGridViewRow;
+                    selectedRow.Selected = false;
+                }
+                this.Index = row.Index;
+            }
+        }
+
+        /// <summary>
+        /// 从匿名类型转换为字典类型
+        /// </summary>
+        /// <param name="t"></param>
+        /// <returns></returns>
+        private Dictionary<string, string> GenerateDict(object t)
+        {
+            // Maps each property name to its ToString value. Array properties and properties whose
+            // value is null are left out, so the matching cells stay blank. If two properties
+            // share a name, the first one found wins.
+            Dictionary<string, string> dict = new Dictionary<string, string>();
+
+            // 生成字典集合值
+            PropertyInfo[] pis = t.GetType().GetProperties();
+            for (int i = 0; i < pis.Length; i++)
+            {
+                object value = null;
+                if (pis[i] != null && !pis[i].PropertyType.IsArray)
+                {
+                    value = pis[i].GetValue(t, null);
+                }
+                if (value != null)
+                {
+                    if (!dict.ContainsKey(pis[i].Name))
+                    {
+                        dict.Add(pis[i].Name, value.ToString());
+                    }
+                }
+            }
+            return dict;
+        }
+
+        /// <summary>
+        /// 从匿名类型获取表形集合
+        /// </summary>
+        /// <param name="t"></param>
+        /// <returns></returns>
+        private List<string> GenerateHead(object t)
+        {
+            List<string> header = new List<string>();
+            // 生成列映射集合值
+            MemberInfo[] mis = t.GetType().GetMembers();
+            // Only properties produce header entries. Each one is named by the CName of its
+            // TordazaGridColumnAttribute, or by the member name when the attribute is absent.
+            for (int i = 0; i < mis.Length; i++)
+            {
+                // 获取单例类型属性
+                TordazaGridColumnAttribute gcattr = (TordazaGridColumnAttribute)Attribute.GetCustomAttribute(mis[i], typeof(TordazaGridColumnAttribute));
+
+                switch (mis[i].MemberType)
+                {
+                    case MemberTypes.Property:
+                        header.Add(gcattr != null ? gcattr.CName : mis[i].Name);
+                        break;
+                    default:
+                        break;
+                }
+            }
+
+            return header;
+        }
+
+        public void ScrollToEnd()
+        {
+            // Runs only when the rows are taller than the control. It moves the list up so the
+            // last row sits at the bottom edge; for example, 20 rows of 32 in a height of 400
+            // gives ListTop = -240. Every item is counted at RowHeight, including the header row.
+            if(this.Items.Count * RowHeight > this.Height)
+            {
+                this.ListTop = this.Height - this.Items.Count * RowHeight;
+            }
+        }
+
+        public void ScrollToItem(int index)
+        {
+            // Scrolls so the given row index sits near the vertical middle. For example, index 10
+            // with RowHeight 32 and Height 400 gives 320 > 200, so ListTop = 200 - 320 = -120.
+            // Rows in the upper half leave ListTop unchanged.
+            if (index * RowHeight > this.Height / 2)
+            {
+                this.ListTop = this.Height / 2 - index * RowHeight;
+            }
+        }
+
+        public void DataBinding()
+        {
+            DataTable dgv_Soure = null;
+            System.Collections.IList dgv_Soure2 = null;
+            // A DataTable takes precedence. The IList cast is tried only when the source is not a
+            // table.
+            dgv_Soure = this.DataSource as System.Data.DataTable;
+            if (dgv_Soure == null)
+            {
+                dgv_Soure2 = this.DataSource as System.Collections.IList;
+            }
+            if (dgv_Soure == null && dgv_Soure2 == null)
+            {
+                // An unsupported or null DataSource leaves the existing rows untouched.
+                return;
+            }
+            //清空原有DIV,清空原有记录,重量做布局,保证下载到的数据与表格头对应
+            this.Items.Clear();
+            // Laying out after the clear resets the list before the header is built, so the header
+            // and rows start from an empty layout.
+            this.LayoutContent();
+            if (dgv_Soure != null)
+            {
+                this.CreateHeadRow();
+                
+                foreach (System.Data.DataRow drv in dgv_Soure.Rows)
+                {
+                    TordazaGridViewRow viewRow = this.NewRow();
+                    viewRow.OnSelectedChanged += viewRow_OnSelectedChanged;
+                    // Cells are filled by column position, not by name, so the table needs no more
+                    // columns than Columns has cells.
+                    for (int i = 0; i < dgv_Soure.Columns.Count; i++)
+                    {
+                        viewRow[i].SetValue(drv[i].ToString());
+                    }
+                    viewRow.Index = this.Items.Count;
+                    this.Items.Add(viewRow);
+
+                }
+            }
+            else if (dgv_Soure2 != null)
+            {
+                // For lists that report changes, the grid subscribes to item additions and
+                // property changes. The subscription is made before the rows are built.
+                if (dgv_Soure2 is INotifyBindingData)
+                {
+                    (dgv_Soure2 as INotifyBindingData).OnListItemPropertyChanged += TordazaGridView_OnListItemPropertyChanged;
+                    (dgv_Soure2 as INotifyBindingData).OnListItemAdd += TordazaGridView_OnListItemAdd;
+                }
+                this.CreateHeadRow();
+                foreach (object drv in dgv_Soure2)
+                {
+                    this.AddNewRow(drv);
+                }
+            }
+
+            this.LayoutContent();
+        }
+
+        /// <summary>
+        /// Appends the new item as a row through the same path as the initial binding, then lays
+        /// the content out again so the row appears.
+        /// </summary>
+        void TordazaGridView_OnListItemAdd(object item)
+        {
+            this.AddNewRow(item);
+            this.LayoutContent();
+        }
+
+        void TordazaGridView_OnListItemPropertyChanged(int index, object item, string propertyName)
+        {
+            // The index from the list is used directly as a position in Items. When the header row
+            // is shown, it takes Items[0], so this only lines up with list positions when there is
+            // no header.
+            if (index >= 0 && index < this.Items.Count)
+            {
+                TordazaGridViewRow row = this.Items[index] as TordazaGridViewRow;
+
+                // The changed property is matched to a column by its Key. If no column has that
+                // key, or the row has fewer cells than the column index, nothing is updated.
+                int indexColumn = this.Columns.FindIndex(x => x.Key == propertyName);
+
+                object value = null;
+                PropertyInfo pi = item.GetType().GetProperty(propertyName);
+                if (pi != null && !pi.PropertyType.IsArray)
+                {
+                    value = pi.GetValue(item, null);
+                }
+
+                if (indexColumn < 0 || indexColumn >= row.Count)
+                    return;
+                // A null property value clears the cell to an empty string, which is different
+                // from the initial binding, where a null value leaves the cell unset.
+                if (value != null)
+                {
+                    row[indexColumn].SetValue(value.ToString());
+                }
+                else
+                {
+                    row[indexColumn].SetValue("");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 根据匿名类型添加行
+        /// </summary>
+        /// <param name="t"></param>
+        public void AddNewRow(object t)
+        {
+            // Cells are filled by matching each column's Key to a property name of the item.
+            // Columns with no matching non-null property stay empty.
+            Dictionary<string, string> dict = this.GenerateDict(t);
+
+            TordazaGridViewRow viewRow = this.NewRow();
+            // The bound object is kept in Tag so callers can get from a row back to its source
+            // item.
+            viewRow.Tag = t;
+            viewRow.OnSelectedChanged += viewRow_OnSelectedChanged;
+            //循环赋值
+            for (int i = 0; i < this.Columns.Count; i++)
+            {
+                if (dict.ContainsKey(this.Columns[i].Key) && i >= 0 && i < viewRow.Count)
+                {
+                    viewRow[i].SetValue(dict[this.Columns[i].Key]);
+                }
+            }
+
+            //添加行
+            viewRow.Index = this.Items.Count;
+            this.Items.Add(viewRow);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region 事件处理
+
+        public event EventHandler OnHeadCellClicked;
+
+        #endregion
+    }
+}

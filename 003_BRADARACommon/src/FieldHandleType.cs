@@ -1,0 +1,20 @@
+namespace BRADARA.Common
+{
+    /// <summary>
+    /// 允许并行的筛选条件操作类型
+    /// </summary>
+    public enum FieldHandleType
+    {
+        /// <summary>
+        /// 包含
+        /// </summary>
+        [ManualName("包含")]
+        Include = 0,
+
+        /// <summary>
+        /// 排除
+        /// </summary>
+        [ManualName("排除")]
+        Exclude = 1,
+    }
+}
