@@ -411,7 +411,7 @@ namespace BRADARA.HJSXJ
             this.lblHomeAddress.Name = "lblHomeAddress";
             this.lblHomeAddress.Size = new Size(286, 17);
             this.lblHomeAddress.TabIndex = 0;
-            this.lblHomeAddress.Text = "";
+            this.lblHomeAddress.Text = Packaging.Resource.SourceCodeAddress;
             this.lblHomeAddress.Click += new EventHandler(this.lblHomeAddress_Click);
             // 
             // panelContent
@@ -420,8 +420,8 @@ namespace BRADARA.HJSXJ
             this.panelContent.BackColor = Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(235)))), ((int)(((byte)(237)))));
             this.panelContent.Controls.Add(this.picLoading);
             this.panelContent.Controls.Add(this.panelChildContent);
-            this.panelContent.Controls.Add(this.searchControl1);
             this.panelContent.Controls.Add(this.progressSearch);
+            this.panelContent.Controls.Add(this.searchControl1);
             this.panelContent.Location = new Point(190, 37);
             this.panelContent.Margin = new Padding(0);
             this.panelContent.Name = "panelContent";

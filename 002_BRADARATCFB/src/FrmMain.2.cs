@@ -37,15 +37,15 @@ namespace BRADARA.TCFB
         {
             if (this.rdoWeekAvg.Checked)
             {
-                dgvColImpression.DataPropertyName = "WeekImpression";
-                dgvColClick.DataPropertyName = "WeekClick";
-                dgvColCtr.DataPropertyName = "WeekCTR";
+                dgvColImpression.DataPropertyName = "AvgImpression";
+                dgvColClick.DataPropertyName = "AvgClick";
+                dgvColCtr.DataPropertyName = "AvgCtr";
             }
             else
             {
                 dgvColImpression.DataPropertyName = "Impression";
                 dgvColClick.DataPropertyName = "Click";
-                dgvColCtr.DataPropertyName = "CTR";
+                dgvColCtr.DataPropertyName = "Ctr";
             }
         }
 
@@ -134,14 +134,14 @@ namespace BRADARA.TCFB
 
             // Both the daily and the weekly fields are exported, whichever view the switch shows.
             string[] fnames = new string[] {
-                    "Keyword",
-                    "KeywordTypeName",
+                    "BIDWordStr",
+                    "Source",
                     "Impression",
                     "Click",
-                    "CTR",
-                    "WeekImpression",
-                    "WeekClick",
-                    "WeekCTR"
+                    "Ctr",
+                    "AvgImpression",
+                    "AvgClick",
+                    "AvgCtr"
                     };
 
             Action<IWorkbook, ISheet> setSheetFunc = ApplyExportColumnWidths;
@@ -226,9 +226,10 @@ namespace BRADARA.TCFB
                 this.ShowAlertInfo("没有数据，请先执行检索", BRADARA.Common.MessageLevel.Warning, "提示", null, null);
                 return;
             }
-            // The control is disabled and relabelled here; restoring it is left to the task
-            // continuation.
+            // The control is disabled and relabelled here; restoring it and its caption is left
+            // to the task continuation.
             senderControl.Enabled = false;
+            context.senderText = senderControl.Text;
             senderControl.Text = "正在保存...";
             context.errorMsg = "保存Excel失败，请重新尝试或联系客服。";
             context.fieldNames = null;

@@ -134,12 +134,9 @@ namespace BRADARA.TCFB
                     dgvTBKeywordsList3,
                     cmbCountType,
                     txtNeedToSearch,
-                    btnInputKeywords1,
+                    btnAddToStep2,
                     btnSearchSubway,
-                    btnDeleteWords,
-                    btnSearchKeywordsCategory,
-                    btnAdvanceSearchSubway,
-                    btnAdvanceSerchKeywordsCategory
+                    btnSaveToDesktop1
                 };
             return t =>
             {
@@ -159,8 +156,8 @@ namespace BRADARA.TCFB
                     dgvTBKeywordsList1.DefaultCellBackColor = Color.FromArgb(253, 253, 253);
                     dgvTBKeywordsList1.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
                     RestoreWindowState();
-                    btnOneKeySearch.Text = "一键搜索";
-                    ShowAlertInfo(string.Format("搜索词下载完成({0}) - 共 {1} 条。", isCanceled ? "已暂停" : "全部下载完毕", KeywordList.Count), isCanceled ? MessageLevel.Info : MessageLevel.Successful, "搜索词下载完毕", null);
+                    btnOneKeySearch.Text = "开始搜索";
+                    ShowAlertInfo(string.Format("搜索词下载完成({0}) - 共 {1} 条。", isCanceled ? "已暂停" : "全部下载完毕", KeywordList.Count), isCanceled ? MessageLevel.Info : MessageLevel.Ok, "搜索词下载完毕", null);
                     btnOneKeySearch.Enabled = true;
                 }));
             };
@@ -188,13 +185,10 @@ namespace BRADARA.TCFB
             };
             Action<IWorkbook, ICell> cellStyleFunc = ApplyPercentCellFormat;
 
-            // Writing runs on a background task. The caller gets the task and reads the helper's
-            // boolean result from it, while errorMsg receives any message through the captured
-            // ref.
-            var t = Task.Factory.StartNew(() =>
-            {
-                return NPOIExcelHelper.ExportExcel(ref errorMsg, list, fileName, fieldNames, FieldHandleType.None, HeaderDisplayMode.Only, setSheetFunc, setHeaderCellStyleFunc, cellStyleFunc);
-            });
+            // Writing runs on a background task through the export context's ExportToExcel. The
+            // caller gets the task and reads the helper's boolean result from it.
+            var context = new ExcelExportContext { owner = this, list = list, fileName = fileName, fieldNames = fieldNames, setSheetFunc = setSheetFunc, setHeaderCellStyleFunc = setHeaderCellStyleFunc, setCellStyleFunc = cellStyleFunc };
+            var t = Task.Factory.StartNew<bool>(context.ExportToExcel);
             t.ContinueWith(_t =>
             {
                 Invoke(new Action(() =>
@@ -252,7 +246,7 @@ namespace BRADARA.TCFB
             {
                 cell.SetCellValue(cell.NumericCellValue / 100.0);
                 var cellStyle = workbook.CreateCellStyle();
-                cellStyle.Alignment = HorizontalAlignment.Right;
+                cellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
                 cellStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("0.00%");
                 cell.CellStyle = cellStyle;
             }
@@ -356,7 +350,7 @@ namespace BRADARA.TCFB
         /// <summary>
         /// 一键搜索 - 过滤.
         /// </summary>
-        private bool MatchesKeywordFilter(TaobaoKeywordModel k)
+        private bool MatchesKeywordFilter(TaobaoKeywordModel k, string[] filterKeywords)
         {
             // A null model never passes.
             if (k == null)
@@ -364,9 +358,8 @@ namespace BRADARA.TCFB
                 return false;
             }
 
-            // Blank lines in the filter box are ignored; with no filter words left, the method
-            // returns false, so an empty box matches nothing.
-            var filterKeywords = txtFilterKeywords.Lines.Where(n => !string.IsNullOrWhiteSpace(n)).ToArray();
+            // The caller passes the non-blank lines of the filter box. Keeping passes a keyword
+            // holding any filter word; removing passes one holding none of them.
             foreach (var item in filterKeywords)
             {
                 // 保留关键的过滤.
@@ -376,10 +369,13 @@ namespace BRADARA.TCFB
                 }
 
                 // 移除关键的过滤.
-                return rdoRemoveWord.Checked && k.BIDWordStr.Contains(item) == false;
+                if (rdoRemoveWord.Checked && k.BIDWordStr.Contains(item))
+                {
+                    return false;
+                }
             }
 
-            return false;
+            return rdoRemoveWord.Checked;
         }
         #endregion
 
@@ -440,8 +436,8 @@ namespace BRADARA.TCFB
             // are reset and the user is alerted.
             if (result != DialogResult.OK)
             {
-                this.btnSearchSubway.Text = "寻找子弹淘数据";
-                ShowAlertInfo("很遗憾,未能获取到您的登录信息!请稍后重试，或联系作者伟大的ZZEC", MessageLevel.Alert, "未知错误", null);
+                this.btnSearchSubway.Text = "开始地铁查询";
+                ShowAlertInfo("很遗憾,未能获取到您的登录信息!请稍后重试，或联系作者伟大的ZZEC", MessageLevel.Warning, "未知错误", null);
                 zzLoadingWithLabel2.Visible = false;
                 dgvTBKeywordsList3.DefaultCellBackColor = Color.FromArgb(253, 253, 253);
                 dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
@@ -458,15 +454,15 @@ namespace BRADARA.TCFB
         /// </summary>
         void RunSubwayLoginFlow(Task t0)
         {
-            Invoke(new Action(() => { this.btnSearchSubway.Text = "寻找子弹淘数据"; }));
-            // Without a user, a cookie or a subway token, nothing is fetched and the button keeps
-            // its default text.
-            if (taobaoUser == null || string.IsNullOrWhiteSpace(taobaoUser.TaobaoCookie) || string.IsNullOrWhiteSpace(taobaoUser.SubwayInfo.Token))
+            Invoke(new Action(() => { this.btnSearchSubway.Text = "开始地铁查询"; }));
+            // Without a user, a cookie, the account info or a subway token, nothing is fetched
+            // and the button keeps its idle text.
+            if (IsTaobaoSubwayUserLoginExpired(taobaoUser))
             {
                 return;
             }
 
-            Invoke(new Action(() => { this.btnSearchSubway.Text = "重新寻找子弹淘数据"; }));
+            Invoke(new Action(() => { this.btnSearchSubway.Text = "取消地铁查询"; }));
             // Here the progress token is the keyword model being analysed; after cancellation the
             // label is cleared instead.
             Action<object> taskStarted = token =>
@@ -502,8 +498,8 @@ namespace BRADARA.TCFB
                     dgvTBKeywordsList3.DefaultCellBackColor = Color.FromArgb(253, 253, 253);
                     dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
                     RestoreWindowState();
-                    btnSearchSubway.Text = "寻找子弹淘数据";
-                    ShowAlertInfo(isCanceled ? "数据已停止搜索" : "数据全部搜索完成", isCanceled ? MessageLevel.Info : MessageLevel.Successful, "搜索词下载完毕", null);
+                    btnSearchSubway.Text = "开始地铁查询";
+                    ShowAlertInfo(isCanceled ? "数据已停止搜索" : "数据全部搜索完成", isCanceled ? MessageLevel.Info : MessageLevel.Ok, "搜索词下载完毕", null);
                     btnSearchSubway.Enabled = true;
                 }));
             });

@@ -27,7 +27,7 @@ namespace BRADARA.TCFB
             {
                 public void ShowResult()
                 {
-                    this.owner.senderControl.Text = "一键晒单";
+                    this.owner.senderControl.Text = this.owner.senderText;
                     // Reading Result blocks until checkTask finishes, if it has not already
                     // finished.
                     if (this.checkTask.Result)

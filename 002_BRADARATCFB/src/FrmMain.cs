@@ -280,9 +280,9 @@ namespace BRADARA.TCFB
             // The file name carries a timestamp down to the second, so repeated saves within
             // different seconds create separate files.
             string path = System.IO.Path.Combine(ProgramData.GetDesktopFolderPath(), string.Format("阿里妈妈-淘宝关键词列表-{0}.{1}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒"), this.GetExcelExtensionName()));
-            string[] dgvHeaderTexts = new[] { "关键词", "展现", "点击" };
+            string[] dgvHeaderTexts = new[] { "BIDWordStr", "GoodsCount", "Source" };
             Action<IWorkbook, ISheet> fnAfter = SetWideKeywordColumns;
-            // The three headers match the step 1 columns. The sender button and a column-width
+            // The three properties match the step 1 columns. The sender button and a column-width
             // callback are passed to ExportExcel with the list.
             ExportExcel(btnSaveToDesktop1, KeywordList, path, dgvHeaderTexts, fnAfter, null, null);
         }
@@ -333,7 +333,7 @@ namespace BRADARA.TCFB
         {
             string path = System.IO.Path.Combine(ProgramData.GetDesktopFolderPath(), string.Format("阿里妈妈-淘宝关键词列表-数据分析处理后-{0}.{1}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒"), this.GetExcelExtensionName()));
 
-            string[] dgvHeaderTexts = new[] { "关键词", "展现" };
+            string[] dgvHeaderTexts = new[] { "BIDWordStr", "GoodsCount" };
             Action<IWorkbook, ISheet> fnAfter = SetCompactKeywordColumns;
             ExportExcel(btnSaveToDesktop2, KeywordListFiltered, path, dgvHeaderTexts, fnAfter, null, null);
         }
@@ -350,7 +350,7 @@ namespace BRADARA.TCFB
                 return;
             }
 
-            if (!btnSearchSubway.Text.Equals("开始筛选"))
+            if (!btnSearchSubway.Text.Equals("开始地铁查询"))
             {
                 base.ShowAlertInfo("请先按说明操作完成第3步再导入第3步数据", MessageLevel.Warning, "警告");
                 return;
@@ -467,5 +467,97 @@ namespace BRADARA.TCFB
         }
 
         #endregion Private Methods
+
+        #region Nested Contexts
+
+        /// <summary>
+        /// Continuation of a step 1 search. The caller disables disableControls; CreateTaskFinished
+        /// enables them again, resets the step 1 controls and reports the count.
+        /// </summary>
+        private sealed class SearchCompletionContext
+        {
+            public FrmMain owner;
+            public Control[] disableControls;
+
+            public void OnSearchCompleted(System.Threading.Tasks.Task t)
+            {
+                owner.CreateTaskFinished()(t);
+            }
+        }
+
+        /// <summary>
+        /// The step 2 word filter: the filter box's non-blank lines, matched by the form.
+        /// </summary>
+        private sealed class FilterContext
+        {
+            public FrmMain form;
+            public string[] filterKeywords;
+
+            public bool MatchesKeywordFilter(TaobaoKeywordModel k)
+            {
+                return form.MatchesKeywordFilter(k, filterKeywords);
+            }
+        }
+
+        /// <summary>
+        /// Step 3: loads the saved marketplace user (or asks for a login), then runs the report.
+        /// </summary>
+        private sealed class SubwayLoginController
+        {
+            public FrmMain form;
+            public BRADARA.Common.Models.TaobaoUser taobaoUser;
+
+            public void LoadSubwayUserData()
+            {
+                form.taobaoUser = taobaoUser;
+                form.LoadSubwayUserData();
+            }
+
+            public void RunSubwayLoginFlow(System.Threading.Tasks.Task t)
+            {
+                form.RunSubwayLoginFlow(t);
+            }
+        }
+
+        /// <summary>
+        /// One Excel export: ExportToExcel runs on a worker task, OnExportTaskCompleted hands its
+        /// result to ExportCompletionState.ShowResult on the UI thread.
+        /// </summary>
+        private sealed partial class ExcelExportContext
+        {
+            public FrmMain owner;
+            public Control senderControl;
+            public string senderText;
+            public List<TaobaoKeywordModel> list;
+            public string fileName;
+            public List<string> fieldNames;
+            public string errorMsg;
+            public Action<IWorkbook, ISheet> setSheetFunc;
+            public Action<IWorkbook, ICell> setHeaderCellStyleFunc;
+            public Action<IWorkbook, ICell> setCellStyleFunc;
+
+            /// <summary>
+            /// The listed properties become the columns, headed by their display names.
+            /// </summary>
+            public bool ExportToExcel()
+            {
+                string message;
+                return BRADARA.Common.NPOIExt.NPOIExcelHelper.ExportExcel(out message, list, fileName, fieldNames, FieldHandleType.Include, HeaderDisplayMode.CN, setSheetFunc, setHeaderCellStyleFunc, setCellStyleFunc);
+            }
+
+            public void OnExportTaskCompleted(System.Threading.Tasks.Task<bool> checkTask)
+            {
+                var state = new ExportCompletionState { owner = this, checkTask = checkTask };
+                owner.Invoke(new Action(state.ShowResult));
+            }
+
+            internal sealed partial class ExportCompletionState
+            {
+                public ExcelExportContext owner;
+                public System.Threading.Tasks.Task<bool> checkTask;
+            }
+        }
+
+        #endregion Nested Contexts
     }
 }

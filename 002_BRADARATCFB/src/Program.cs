@@ -5,10 +5,14 @@
  * arguments and then the exception text to the exception log.
  */
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 
 using BRADARA.Common.Class;
 using BRADARA.Common;
+using BRADARA.Common.CEFExt;
+using BRADARA.Common.FormsCommon;
+using BRADARA.TCFB.Libs;
 
 namespace BRADARA.TCFB
 {
@@ -20,6 +24,23 @@ namespace BRADARA.TCFB
         [STAThread]
         static void Main()
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += Application_ThreadException;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
+            // App.config may point the marketplace addresses elsewhere (the README: the stand-in server).
+            var settings = ConfigurationManager.AppSettings;
+            TaobaoSearcher.TAOBAO_SUG_URL = settings["TaobaoSugUrl"] ?? TaobaoSearcher.TAOBAO_SUG_URL;
+            TaobaoSearcher.TAOBAO_SEARCH_URL = settings["TaobaoSearchUrl"] ?? TaobaoSearcher.TAOBAO_SEARCH_URL;
+            SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL = settings["SubwayLoginUrl"] ?? SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL;
+            SubwaySearcher.TAOBAO_SUBWAY_USER_INFO_URL = settings["SubwayUserInfoUrl"] ?? SubwaySearcher.TAOBAO_SUBWAY_USER_INFO_URL;
+            SubwaySearcher.TAOBAO_SUBWAY_REPORT_MARKET_ANALYSIS_URL = settings["SubwayReportUrl"] ?? SubwaySearcher.TAOBAO_SUBWAY_REPORT_MARKET_ANALYSIS_URL;
+            FrmTaobaoLogin.TAOBAO_LOGIN_URL = settings["TaobaoLoginUrl"] ?? FrmTaobaoLogin.TAOBAO_LOGIN_URL;
+            FrmTaobaoLogin.TAOBAO_SUBWAY_USER_INFO_URL = settings["SubwayUserInfoPageUrl"] ?? FrmTaobaoLogin.TAOBAO_SUBWAY_USER_INFO_URL;
+            // The browser engine must run before any login window creates its browser.
+            CEFWebBrowserHelper.InitializeCef();
+            new Launcher().Run();
+            Application.Run(Application.OpenForms["FrmMain"]);
         }
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)

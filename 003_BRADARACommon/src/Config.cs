@@ -52,5 +52,23 @@ namespace BRADARA.Common
         /// Not readonly, so any code can swap the encoding for every caller.
         /// </summary>
         public static Encoding Encoding = Encoding.UTF8;
+
+        /// <summary>
+        /// 当前登录用户：登录成功后由调用方设置
+        /// </summary>
+        public static Models.User LoginedUser;
+
+        public static Models.User GetLoginedUser()
+        {
+            return LoginedUser;
+        }
+
+        /// <summary>
+        /// 当前登录用户的令牌，未登录时为null
+        /// </summary>
+        public static string Token
+        {
+            get { return LoginedUser?.Token; }
+        }
     }
 }

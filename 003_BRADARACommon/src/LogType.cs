@@ -23,6 +23,11 @@ namespace BRADARA.Common
         /// <summary>
         /// SQL：棕色
         /// </summary>
-        SQL
+        SQL,
+
+        /// <summary>
+        /// 异常
+        /// </summary>
+        Exception
     }
 }

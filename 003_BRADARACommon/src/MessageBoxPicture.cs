@@ -64,6 +64,16 @@ namespace BRADARA.Common
         /// <summary>
         /// 提问
         /// </summary>
-        Question
+        Question,
+
+        /// <summary>
+        /// 成功完成
+        /// </summary>
+        Successful,
+
+        /// <summary>
+        /// 提醒
+        /// </summary>
+        Alert
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Shows FrmTORDAZAMessageBox as a modal dialog through a set of Show overloads that all end in the
+ * Shows FrmMessageBox as a modal dialog through a set of Show overloads that all end in the
  * five-argument one, which builds the form, attaches an optional owner and returns the dialog
  * result. Shorter overloads fill in an empty caption, the OK button or the Information picture.
  * The picture-only overload picks the buttons from the picture instead.
@@ -76,7 +76,7 @@ namespace BRADARA.Common
         
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxPicture icon, MessageBoxButtons buttons)
         {
-            FrmTORDAZAMessageBox messageBox = new FrmTORDAZAMessageBox(text, caption, buttons, icon);
+            FrmMessageBox messageBox = new FrmMessageBox(text, caption, buttons, icon);
             if (owner != null)
             {
                 // The cast needs a Form; any other IWin32Window throws InvalidCastException.

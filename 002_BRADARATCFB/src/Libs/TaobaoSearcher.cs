@@ -13,6 +13,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using BRADARA.Common.Helpers;
 using BRADARA.Common.Libs;
 using BRADARA.Common.Models;
 using BRADARA.TCFB.Models;

@@ -15,6 +15,7 @@ using System.Threading;
 
 using BRADARA.TCFB.Libs;
 using BRADARA.Common.Models;
+using BRADARA.Common.Helpers;
 using BRADARA.Common.Libs;
 using BRADARA.TCFB.Models;
 using Newtonsoft.Json;

@@ -39,7 +39,7 @@ namespace BRADARA.Common.CEFExt
         /// GetAllCookies and GetStringCookies, which read what it gathered.
         /// </summary>
         private CookieVisitor cookieVisitor;
-        private CookieVisitorAsync cookieVisitorAsync = null;
+        private CookieVisitorAsync cookieVisitorAsync = new CookieVisitorAsync();
         #endregion
         #region 事件
         /// <summary>
@@ -455,13 +455,16 @@ namespace BRADARA.Common.CEFExt
 
         /// <summary>
         /// Starts the cookie manager's visit with the shared visitor, then blocks until the visitor
-        /// reports that it has finished. The return value is always true and says nothing about
-        /// success.
+        /// reports that it has finished; the async visitor is visited too, so OnGotAllCookies gets the
+        /// cookies. The return value is always true and says nothing about success.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool VisitAllCookies()
         {
+            // Emptied first, so a store with no cookie left gives none rather than the last visit's.
+            cookieVisitor.Cookies.Clear();
             cookieManager.VisitAllCookies(cookieVisitor);
+            cookieManager.VisitAllCookies(cookieVisitorAsync);
             cookieVisitor.WaitForAllCookies();
             return true;
         }

@@ -44,7 +44,7 @@ namespace BRADARA.Common.Class
                     _dictionary = new Dictionary<string, object>();
                 foreach (var t in jobj)
                 {
-                    if (!_dictionary.ContainsKey(t.Key))
+                    if (!_dictionary.ContainsKey(t.Key.ToLower()))
                         _dictionary.Add(t.Key.ToLower(), t.Value.ToString());
                 }
             }
@@ -62,7 +62,7 @@ namespace BRADARA.Common.Class
                 _dictionary = new Dictionary<string, object>();
             foreach (PropertyInfo p in temp)
             {
-                if (!_dictionary.ContainsKey(p.Name))
+                if (!_dictionary.ContainsKey(p.Name.ToLower()))
                 {
                     if (p.CanRead)
                     {

@@ -2,6 +2,7 @@
  * Sorts an IQueryable by a property named in text. It builds a one-parameter lambda that reads
  * that property and passes it to Queryable.OrderBy or OrderByDescending through dynamic dispatch,
  * so the key type is bound at run time. The one-argument overload forwards with desc set to false.
+ * These are plain static methods: the extension calls of the same name are QueryableExtensions'.
  */
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -18,7 +19,7 @@ namespace BRADARA.Common.Class
         /// <param name="propertyName"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IQueryable<T> OrderBy<T>(this IQueryable<T> queryable, string propertyName)
+        public static IQueryable<T> OrderBy<T>(IQueryable<T> queryable, string propertyName)
         {
             return OrderBy(queryable, propertyName, false);
         }
@@ -34,7 +35,7 @@ namespace BRADARA.Common.Class
         /// <param name="desc"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IQueryable<T> OrderBy<T>(this IQueryable<T> queryable, string propertyName, bool desc)
+        public static IQueryable<T> OrderBy<T>(IQueryable<T> queryable, string propertyName, bool desc)
         {
             // Expression.Property throws ArgumentException when T has no property of that name, so
             // an unknown name fails here before any query runs.

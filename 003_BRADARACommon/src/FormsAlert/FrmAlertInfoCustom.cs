@@ -18,7 +18,7 @@ namespace BRADARA.Common.FormsAlert
     using BRADARA.Common.FormsBase;
     using BRADARA.Common.Properties;
 
-    public class FrmAlertInfoCustom : BaseSimpleForm
+    public class FrmAlertInfo : BaseSimpleForm
     {
         private IContainer components = null;
         private DSkinCustomButtonExt btnOk;
@@ -28,7 +28,7 @@ namespace BRADARA.Common.FormsAlert
         private DSkinPictureBox picMsgIcon;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FrmAlertInfoCustom(string msg, MessageLevel messageLevel = MessageLevel.Info, string buttonText = null, EventHandler buttonClickHandler = null, FormClosingEventHandler formClosingEventHandler = null)
+        public FrmAlertInfo(string msg, MessageLevel messageLevel = MessageLevel.Info, string buttonText = null, EventHandler buttonClickHandler = null, FormClosingEventHandler formClosingEventHandler = null)
         {
             // Must run first because it creates the label, picture box and button; touching them
             // before this would throw a NullReferenceException.
@@ -107,7 +107,7 @@ namespace BRADARA.Common.FormsAlert
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(FrmAlertInfoCustom));
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(FrmAlertInfo));
             this.dSkinPanel1 = new DSkinPanel();
             this.lblMsg = new DSkinLabel();
             this.picMsgIcon = new DSkinPictureBox();

@@ -1,7 +1,7 @@
 /*
  * Builds the fixed-size variant of the skinned child window. It has the same blue caption styling,
  * but CanResize, MaximizeBox, DoubleClickMaximized and DragChangeBackImage are all switched off.
- * Construction calls Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6 before the designer layout. ShowAlertInfo
+ * Construction calls RuntimeInitializer.Initialize before the designer layout. ShowAlertInfo
  * opens a modal FrmAlertInfo owned by this window.
  */
 using System;
@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using BRADARA.Common.FormsAlert;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using q3uifC6dT931xg0UY6;
 
 namespace BRADARA.Common.FormsBase
@@ -24,7 +23,7 @@ namespace BRADARA.Common.FormsBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BaseChildForm()
         {
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
             InitializeComponent();
         }
 

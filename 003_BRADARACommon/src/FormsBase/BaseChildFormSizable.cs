@@ -1,7 +1,7 @@
 /*
  * Builds a skinned window with a centered white caption on a blue bar and its own close, maximize,
  * minimize and restore images, and lets any derived window raise a modal alert over itself.
- * Construction calls Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6 first and then applies the designer layout.
+ * Construction calls RuntimeInitializer.Initialize first and then applies the designer layout.
  * CanResize is never set here, so resizing follows the BaseDSkinForm default.
  */
 using System;
@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using BRADARA.Common.FormsAlert;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using q3uifC6dT931xg0UY6;
 
 namespace BRADARA.Common.FormsBase
@@ -25,7 +24,7 @@ namespace BRADARA.Common.FormsBase
         public BaseChildFormSizable()
         {
             // Runs before InitializeComponent, as in every constructor of this library.
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
             InitializeComponent();
         }
 

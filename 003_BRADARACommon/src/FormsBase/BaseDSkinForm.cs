@@ -41,6 +41,7 @@ namespace BRADARA.Common.FormsBase
             // Saving on the minimize click records the state while the window is still normal or
             // maximized, before minimizing changes it.
             this.MinBox.MouseClick += new System.EventHandler<DSkin.Forms.SystemButtonMouseClickEventArgs>(this.MinBox_MouseClick);
+            this.Resize += new System.EventHandler(this.BaseSoftForm_Resize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,6 @@ using System;
 using System.Windows.Forms;
 using BRADARA.Common.FormsAlert;
 using BRADARA.Common.Properties;
-using BRADARA.Common.Utils;
 using System.Drawing;
 
 namespace BRADARA.Common.FormsBase
@@ -15,6 +14,13 @@ namespace BRADARA.Common.FormsBase
     public class BaseMainForm : BaseDSkinForm
     {
         System.ComponentModel.IContainer components;
+
+        public BaseMainForm()
+        {
+            InitializeComponent();
+            this.Activated += new EventHandler(this.BaseSoftForm_Activated);
+        }
+
         void BaseSoftForm_Activated(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms)

@@ -20,6 +20,12 @@ namespace BRADARA.Common.FormsBase
     public class BaseSoftForm : BaseDSkinForm
     {
         private IContainer components = null;
+
+        public BaseSoftForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 系统窗口被激活时，将消息窗体抢到前端
         /// </summary>

@@ -2,7 +2,7 @@
  * Large-caption base window that inherits the alert behaviour of BaseSoftForm and restyles it with
  * an 80-pixel caption, a 40-pixel icon area and a 1024 by 680 client. The constructor runs
  * InitializeComponent, which sets only form properties. pnlFooter, the blue footer bar exposed to
- * subclasses, is built and added in InitializeComponentPartial.
+ * subclasses, is built and added in InitializeComponentPartial, which the constructor runs next.
  */
 using DSkin.Forms;
 using System.ComponentModel;
@@ -28,6 +28,7 @@ namespace BRADARA.Common.FormsBase
         public BaseSoftFormBlueBigLogoH()
         {
             InitializeComponent();
+            InitializeComponentPartial();
         }
 
         private void InitializeComponentPartial()

@@ -83,7 +83,7 @@ namespace BRADARA.Common.FormsCommon
             // Starting from None lets a caller treat anything other than OK after closing as a
             // failed or abandoned login.
             this.DialogResult = DialogResult.None;
-            webBrowser = CEFWebBrowserHelper.CreateCEFWebBrowser(this.controlHost1, url, null, webBrowser_FrameLoadEnd, null, null, true);            
+            webBrowser = CEFWebBrowserHelper.CreateCEFWebBrowser(this.controlHost1, this.Url, null, webBrowser_FrameLoadEnd, null, null, true);            
             webBrowser.webBrowser.LoadingStateChanged += webBrowser_LoadingStateChanged;
             webBrowser.OnAddressChanged += webBrowser_OnAddressChanged;
   

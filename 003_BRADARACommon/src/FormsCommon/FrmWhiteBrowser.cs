@@ -1,8 +1,10 @@
 /*
  * Defines a resizable window whose blue background shows only as a thin frame around a white
- * content panel.
+ * content panel, in which a CEFWebBrowser shows the address given to the constructor or to Open.
  */
+using System.Linq;
 using System.Windows.Forms;
+using BRADARA.Common.CEFExt;
 using BRADARA.Common.FormsBase;
 using BRADARA.Common.FormsCommon;
 
@@ -20,10 +22,23 @@ namespace BRADARA.Common.FormsCommon
         public FrmWhiteBrowser(string url)
         {
             InitializeComponent();
+            Open(url);
         }
 
+        /// <summary>
+        /// Loads the address in the browser inside dskinPanel1, creating that browser on the first call.
+        /// </summary>
         public void Open(string url)
         {
+            CEFWebBrowser browser = dskinPanel1.Controls.OfType<CEFWebBrowser>().FirstOrDefault();
+            if (browser == null)
+            {
+                dskinPanel1.Controls.Add(new CEFWebBrowser(url) { Dock = DockStyle.Fill });
+            }
+            else
+            {
+                browser.Load(url);
+            }
         }
 
 

@@ -17,6 +17,7 @@ namespace BRADARA.Common.FormsCommon
         /// 来间地铁网
         /// </summary>
         /// <remarks>用于在登录成功后得到广告统计</remarks>
-        Subway
+        Subway,
+        MyTaobao
     }
 }

@@ -60,7 +60,7 @@ namespace BRADARA.Common.Libs
             // The decrypted data must be whole 16-byte blocks; a Base64 string that decodes to any
             // other length still throws here.
             byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
-            return Encoding.UTF8.GetString(resultArray).Trim();
+            return Encoding.UTF8.GetString(resultArray).TrimEnd('\0').Trim();
         }
 
         private static byte[] TryBase64Decode(string str)

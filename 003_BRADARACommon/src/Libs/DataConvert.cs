@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using q3uifC6dT931xg0UY6;
 
 namespace BRADARA.Common.Libs
@@ -151,7 +150,7 @@ namespace BRADARA.Common.Libs
         {
             // The static methods do all the conversion work, and constructing an instance only
             // runs this call.
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
         }
     }
 }

@@ -15,17 +15,6 @@ namespace BRADARA.Common.Libs
     using BRADARA.Common.FormsBase;
 
     /// <summary>
-    /// Filter for FindFormOrCreate: returning false skips that open instance, and the search moves
-    /// on to the next form of the same type.
-    /// </summary>
-    public delegate bool CompareForm<T>(T form) where T : BaseDSkinForm;
-
-    /// <summary>
-    /// Invoked once on the chosen form, whether it was found open or just created, before the form
-    /// is brought to the front.
-    /// </summary>
-    public delegate void AutoCallback<T>(T formObj) where T : BaseDSkinForm;
-    /// <summary>
     /// Form管理
     /// </summary>
     public class FormHandler

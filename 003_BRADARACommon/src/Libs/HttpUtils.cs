@@ -81,14 +81,14 @@ namespace BRADARA.Common.Libs
 
         /// <summary>
         /// Used as the WaitOrTimerCallback for ThreadPool.RegisterWaitForSingleObject. It aborts
-        /// only when the wait timed out and state is an HttpWebRequest, and a pending
-        /// EndGetResponse on that request then throws a WebException; any other state is ignored.
+        /// only when the wait timed out and state is the AsyncGetState AsyncDoGet registers, and a
+        /// pending EndGetResponse on its request then throws a WebException.
         /// </summary>
         private static void DefaultTimeoutCallback(object state, bool timedOut)
         {
             if (timedOut)
             {
-                HttpWebRequest request = state as HttpWebRequest;
+                HttpWebRequest request = (state as AsyncGetState)?.WebRequest;
                 if (request != null)
                 {
                     request.Abort();
@@ -113,9 +113,8 @@ namespace BRADARA.Common.Libs
             {
                 waitOrTimerCallback = DefaultTimeoutCallback;
             }
-            // A state created here carries the request so the completion callback can reach it to
-            // end the call; a state the caller supplies is passed on unchanged, and no request is
-            // attached to it here.
+            // The state, created here or supplied by the caller, carries the request so the
+            // completion callback can reach it to end the call.
             if (null == asyncGetState)
             {
                 asyncGetState = new AsyncGetState()
@@ -123,6 +122,7 @@ namespace BRADARA.Common.Libs
                     WebRequest = webRequest
                 };
             }
+            asyncGetState.WebRequest = webRequest;
             IAsyncResult asyncResult = webRequest.BeginGetResponse(asyncCallback, asyncGetState);
             // executeOnlyOnce is true, so the registration fires a single time: either when the
             // response arrives, with timedOut false, or after 900000 ms, with timedOut true.
@@ -558,8 +558,7 @@ namespace BRADARA.Common.Libs
 
         /// <summary>
         /// The handler gets the raw response text in an HttpResponseModel instead of a deserialized
-        /// model, and the untyped completion restores the controls only because a handler is
-        /// supplied.
+        /// model, and the untyped completion restores the controls.
         /// </summary>
         public static void DownloadStringAsyncUniversal(HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler handler)
         {
@@ -845,11 +844,10 @@ namespace BRADARA.Common.Libs
                 exception = ex;
             }
 
-            // Controls are restored only when there is a handler to notify; with no handler, the
-            // Begin state set earlier stays in place.
+            // Controls are restored whether or not there is a handler to notify.
+            AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.End);
             if (handler != null)
             {
-                AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.End);
                 handler(s1, new AsyncRequestCompletedEventArgs(response, exception, e1.Cancelled, e1.UserState));
             }
         }
@@ -919,7 +917,7 @@ namespace BRADARA.Common.Libs
                     // raises its completion events through the synchronization context captured
                     // when the call started, so a request started from the UI thread shows the
                     // dialog there.
-                    new FrmAlertInfoCustom(responseData.Msg, MessageLevel.Info).ShowDialog();
+                    new FrmAlertInfo(responseData.Msg, MessageLevel.Info).ShowDialog();
                 }
             }
             // The plain handler overloads pass resultCallback false and stop here; only the
@@ -938,7 +936,7 @@ namespace BRADARA.Common.Libs
                 }
                 else
                 {
-                    new FrmAlertInfoCustom(responseData.Msg, MessageLevel.Ok).ShowDialog();
+                    new FrmAlertInfo(responseData.Msg, MessageLevel.Ok).ShowDialog();
                 }
 
 
@@ -951,7 +949,7 @@ namespace BRADARA.Common.Libs
                 }
                 else
                 {
-                    new FrmAlertInfoCustom(responseData.Msg, MessageLevel.Error).ShowDialog();
+                    new FrmAlertInfo(responseData.Msg, MessageLevel.Error).ShowDialog();
                 }
             }
 
@@ -966,9 +964,7 @@ namespace BRADARA.Common.Libs
         /// <returns></returns>
         public static HttpResponseModel UploadData(HttpRequestModel httpRequestModel)
         {
-            // The model's Aes flag is not forwarded, so the result of this synchronous upload
-            // always carries Aes false.
-            return UploadData(httpRequestModel.Encoding, httpRequestModel.Url, httpRequestModel.PostString, httpRequestModel.Referer, httpRequestModel.Cookie);
+            return UploadData(httpRequestModel.Encoding, httpRequestModel.Url, httpRequestModel.PostString, httpRequestModel.Referer, httpRequestModel.Cookie, httpRequestModel.Aes);
         }
 
         public static HttpResponseModel UploadData(Encoding encoding, string url, string postString, string referer = null, string cookie = null, bool aes = false)
@@ -1647,8 +1643,8 @@ namespace BRADARA.Common.Libs
         /// <param name="userToken"></param>
         public static void DoGetAsync<T>(HttpRequestModel requestModel, AsyncRequestCompletedEventHandler<T> callback, object userToken) where T : BaseResponseModel, new()
         {
-            // Controls are locked here, but the completion in WebClientOpenReadAsync never calls
-            // AsyncRequestUIHandle with End, so restoring them is up to callback.
+            // Controls are locked here; the completion in WebClientOpenReadAsync unlocks them
+            // before calling callback.
             AsyncRequestUIHandle(requestModel, AsyncRequestState.Begin);
             WebClientOpenReadAsync<T>(requestModel, callback, userToken);
         }
@@ -1681,7 +1677,7 @@ namespace BRADARA.Common.Libs
         public static void DoPostAsync<T>(HttpRequestModel requestModel, AsyncRequestCompletedEventHandler<T> callback, object userToken) where T : BaseResponseModel, new()
         {
             // As with DoGetAsync, the controls are locked here, and the completion in
-            // WebClientOpenWriteAsync never unlocks them; callback has to.
+            // WebClientOpenWriteAsync unlocks them.
             AsyncRequestUIHandle(requestModel, AsyncRequestState.Begin);
             WebClientOpenWriteAsync<T>(requestModel, callback, userToken);
         }
@@ -1726,9 +1722,7 @@ namespace BRADARA.Common.Libs
                         {
                             if (null == e.Error)
                             {
-                                // StreamReader here decodes with its default UTF-8 and
-                                // byte-order-mark detection, not with requestmodel.Encoding.
-                                using (var reader = new System.IO.StreamReader(e.Result))
+                                using (var reader = new System.IO.StreamReader(e.Result, requestmodel.Encoding))
                                 {
                                     httpResponseModel.ResponseString = reader.ReadToEnd();
                                     // Throws when the model's responseString member holds text but
@@ -1754,6 +1748,7 @@ namespace BRADARA.Common.Libs
                         }
                         // handler receives the caller's userToken, which may be null, as
                         // UserState, not the WebClient used for the request.
+                        AsyncRequestUIHandle(requestmodel, AsyncRequestState.End);
                         handler(s, new AsyncRequestCompletedEventArgs<T>(t, exception, e.Cancelled, userToken));
 
                     };
@@ -1835,6 +1830,7 @@ namespace BRADARA.Common.Libs
                         {
                             exception = ex;
                         }
+                        AsyncRequestUIHandle(requestmodel, AsyncRequestState.End);
                         handler(s, new AsyncRequestCompletedEventArgs<T>(t, exception, e.Cancelled, userToken));
                     };
                     // The handler is attached before UploadDataAsync starts, so completion always

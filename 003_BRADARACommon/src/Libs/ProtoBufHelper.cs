@@ -1,7 +1,7 @@
 /*
  * Saves objects with protobuf-net, either to a string or to a file, and loads them back. The
- * string form is the protobuf bytes decoded as UTF-8. DeSerializeStream re-encodes the string as
- * UTF-8 before reading, so the two string methods work as a pair. The file methods handle failure
+ * string form is the protobuf bytes in Base64. DeSerializeStream decodes the Base64 before
+ * reading, so the two string methods work as a pair. The file methods handle failure
  * themselves: saving shows an error alert, and loading returns default(T).
  */
 using System;
@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using ProtoBuf;
 using BRADARA.Common.FormsAlert;
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using q3uifC6dT931xg0UY6;
 
 namespace BRADARA.Common.Libs
@@ -32,7 +31,7 @@ namespace BRADARA.Common.Libs
                 // Serializes into memory first, and ToArray copies the whole buffer regardless of
                 // the stream position.
                 Serializer.Serialize(stream, t);
-                return Encoding.UTF8.GetString(stream.ToArray());
+                return Convert.ToBase64String(stream.ToArray());
             }
         }
 
@@ -45,7 +44,7 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T DeSerializeStream<T>(string content)
         {
-            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(content)))
+            using (var stream = new MemoryStream(Convert.FromBase64String(content)))
             {
                 T o = Serializer.Deserialize<T>(stream);
                 return o;
@@ -114,7 +113,7 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ProtoBufHelper()
         {
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
         }
     }
 }

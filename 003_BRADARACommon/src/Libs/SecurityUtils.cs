@@ -48,7 +48,7 @@ namespace BRADARA.Common.Libs
             StringBuilder builder = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
             {
-                builder.Append(bytes[i].ToString("X"));
+                builder.Append(bytes[i].ToString("X2"));
             }
             return builder.ToString();
         }

@@ -13,7 +13,7 @@ using System.Runtime.CompilerServices;   // 用于 MethodImplOptions
 
 namespace BRADARA.Common.Libs
 {
-    public class StringUtils
+    public static class StringUtils
     {
         /// <summary>
         /// 字符串切割超过指定长度的字符串
@@ -48,7 +48,7 @@ namespace BRADARA.Common.Libs
         /// <param name="endStr"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string SearchString(string str, string startStr, string endStr)
+        public static string SearchString(this string str, string startStr, string endStr)
         {
             if (string.IsNullOrEmpty(str) || string.IsNullOrEmpty(startStr) || string.IsNullOrEmpty(endStr))
                 return string.Empty;

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;   // 用于 MethodImplOptions
 
 namespace BRADARA.Common.Libs
 {
-    public class TypeUtility
+    public static class TypeUtility
     {
         /// <summary>
         /// 字符串转换 string类型
@@ -18,7 +18,7 @@ namespace BRADARA.Common.Libs
         /// <param name="defaultValue"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string TryParseToString(object value, string defaultValue = "")
+        public static string TryParseToString(this object value, string defaultValue = "")
         {
             if (null == value)
             {
@@ -41,7 +41,7 @@ namespace BRADARA.Common.Libs
         /// <param name="defaultValue"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int TryParseToInt(object value, int defaultValue = 0)
+        public static int TryParseToInt(this object value, int defaultValue = 0)
         {
             if (null == value)
             {
@@ -68,7 +68,7 @@ namespace BRADARA.Common.Libs
         /// <param name="defaultValue"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static double TryParseToDouble(object value, double defaultValue = 0)
+        public static double TryParseToDouble(this object value, double defaultValue = 0)
         {
             if (null == value)
             {
@@ -93,7 +93,7 @@ namespace BRADARA.Common.Libs
         /// <param name="defaultValue"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static decimal TryParseToDecimal(object value, decimal defaultValue = (decimal)0.00)
+        public static decimal TryParseToDecimal(this object value, decimal defaultValue = (decimal)0.00)
         {
             if (null == value)
             {
@@ -118,7 +118,7 @@ namespace BRADARA.Common.Libs
         /// <param name="defaultValue"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DateTime TryParseToDateTime(object value, DateTime defaultValue = default(DateTime))
+        public static DateTime TryParseToDateTime(this object value, DateTime defaultValue = default(DateTime))
         {
             if (null == value)
             {

@@ -10,7 +10,7 @@ namespace BRADARA.Common.Models
         {
             get
             {
-                return Config.GetLoginedUser()?.Userid ?? 0;
+                return Config.GetLoginedUser()?.UserID ?? 0;
             }
         }
 

@@ -4,7 +4,6 @@
  */
 using System;
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using Newtonsoft.Json;
 
 namespace BRADARA.Common.Models
@@ -80,7 +79,7 @@ namespace BRADARA.Common.Models
         public BaseResponseModel()
         {
             // Every model constructor in this library starts with this call.
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
         }
     }
 }

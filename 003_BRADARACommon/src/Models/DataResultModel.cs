@@ -3,7 +3,6 @@
  * BaseResponseModel.
  */
 using System.Runtime.CompilerServices;
-using hU4x3GePSuIEn9q1kR;
 using Newtonsoft.Json;
 
 namespace BRADARA.Common.Models
@@ -35,7 +34,7 @@ namespace BRADARA.Common.Models
         public DataResultModel()
         {
             // Runs after the BaseResponseModel constructor has already made the same call.
-            Rul53eN1pQAkHhMgbS.W0yjInmzNPvB6();
+            RuntimeSupport.RuntimeInitializer.Initialize();
         }
     }
 }

@@ -47,7 +47,7 @@ namespace BRADARA.Common.NPOIExt
         {
             // Columns are chosen from fieldNames according to fieldHandleType, and T is passed on
             // so header display names can be read from its properties.
-            DataTable dt = list.ListToDataTable(fieldNames, fieldHandleType);
+            DataTable dt = DataConvert.ListToDataTable(list, fieldNames, fieldHandleType);
             return ExportExcel<T>(out errorMsg, dt, fileName, headerDisplayMode, setSheetFunc, setHeaderCellStyleFunc, setCellStyleFunc);
         }
 
@@ -304,6 +304,7 @@ namespace BRADARA.Common.NPOIExt
                     else
                     {
                         startRow = sheet.FirstRowNum;
+                        while (dt.Columns.Count < cellCount) dt.Columns.Add();
                     }
 
                     // LastRowNum is the index of the last row, hence the inclusive bound in the

@@ -44,15 +44,18 @@ namespace BRADARA.Common.NPOIExt
             // Sheet2 is created even when every row fits on Sheet1, so the file always has two
             // sheets.
             ISheet sheet2 = workbook.CreateSheet("Sheet2");
+            // Row 0 of Sheet1 holds the column names, which Import reads back as its header.
+            IRow headerRow = sheet.CreateRow(0);
+            for (int j = 0; j < dt.Columns.Count; ++j)
+                headerRow.CreateCell(j, NPOI.SS.UserModel.CellType.String).SetCellValue(dt.Columns[j].ColumnName);
 
             for (int i = 0; i < dt.Rows.Count; ++i)
             {
-                // Example: with 70000 rows, indexes 0 to 65535 fill Sheet1 and 65536 to 69999 go
-                // to Sheet2 rows 0 to 4463. No header row is written, so column names are not
-                // exported.
-                if (i < 65536)
+                // Example: with 70000 rows, indexes 0 to 65534 fill Sheet1 rows 1 to 65535 and
+                // 65535 to 69999 go to Sheet2 rows 0 to 4464.
+                if (i < 65535)
                 {
-                    IRow row = sheet.CreateRow(i);
+                    IRow row = sheet.CreateRow(i + 1);
                     for (int j = 0; j < dt.Columns.Count; ++j)
                     {
                         ICell cell = row.CreateCell(j, NPOI.SS.UserModel.CellType.String);
@@ -62,9 +65,9 @@ namespace BRADARA.Common.NPOIExt
                     }
                 }
 
-                if (i >= 65536)
+                if (i >= 65535)
                 {
-                    IRow row = sheet2.CreateRow(i - 65536);
+                    IRow row = sheet2.CreateRow(i - 65535);
                     for (int j = 0; j < dt.Columns.Count; ++j)
                     {
                         ICell cell = row.CreateCell(j, NPOI.SS.UserModel.CellType.String);

@@ -18,6 +18,16 @@ namespace BRADARA.Common.Controls.DSkinExt
         /// <summary>
         /// 已执行
         /// </summary>
-        Stoped
+        Stoped,
+
+        /// <summary>
+        /// 已托管
+        /// </summary>
+        BeTakenOver,
+
+        /// <summary>
+        /// 已取消托管
+        /// </summary>
+        CancleTakenOver
     }
 }

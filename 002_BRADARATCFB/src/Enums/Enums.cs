@@ -1,0 +1,6 @@
+/*
+ * The namespace FrmMain imports for the program's enumerations; it declares none yet.
+ */
+namespace BRADARA.TCFB.Enums
+{
+}
