@@ -157,7 +157,7 @@ namespace BRADARA.TCFB
                     dgvTBKeywordsList1.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
                     RestoreWindowState();
                     btnOneKeySearch.Text = "开始搜索";
-                    ShowAlertInfo(string.Format("搜索词下载完成({0}) - 共 {1} 条。", isCanceled ? "已暂停" : "全部下载完毕", KeywordList.Count), isCanceled ? MessageLevel.Info : MessageLevel.Ok, "搜索词下载完毕", null);
+                    ShowAlertInfo(string.Format("搜索词下载完成({0}) - 共 {1} 条。", isCanceled ? "已暂停" : "全部下载完毕", KeywordList.Count), isCanceled ? MessageLevel.Info : MessageLevel.Successful, "搜索词下载完毕", null);
                     btnOneKeySearch.Enabled = true;
                 }));
             };
@@ -437,7 +437,7 @@ namespace BRADARA.TCFB
             if (result != DialogResult.OK)
             {
                 this.btnSearchSubway.Text = "开始地铁查询";
-                ShowAlertInfo("很遗憾,未能获取到您的登录信息!请稍后重试，或联系作者伟大的ZZEC", MessageLevel.Warning, "未知错误", null);
+                ShowAlertInfo("很遗憾,未能获取到您的登录信息!请稍后重试，或联系作者伟大的ZZEC", MessageLevel.Alert, "未知错误", null);
                 zzLoadingWithLabel2.Visible = false;
                 dgvTBKeywordsList3.DefaultCellBackColor = Color.FromArgb(253, 253, 253);
                 dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
@@ -499,7 +499,7 @@ namespace BRADARA.TCFB
                     dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(251, 251, 251);
                     RestoreWindowState();
                     btnSearchSubway.Text = "开始地铁查询";
-                    ShowAlertInfo(isCanceled ? "数据已停止搜索" : "数据全部搜索完成", isCanceled ? MessageLevel.Info : MessageLevel.Ok, "搜索词下载完毕", null);
+                    ShowAlertInfo(isCanceled ? "数据已停止搜索" : "数据全部搜索完成", isCanceled ? MessageLevel.Info : MessageLevel.Successful, "搜索词下载完毕", null);
                     btnSearchSubway.Enabled = true;
                 }));
             });

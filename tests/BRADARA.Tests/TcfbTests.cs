@@ -40,6 +40,9 @@ namespace BRADARA.Tests
 
         public TcfbTests()
         {
+            // The stand-in answers on this process's thread pool, where the program's searches block
+            // pool threads: without spare threads its answers come late and connections are reset.
+            ThreadPool.SetMinThreads(64, 64);
             TaobaoSearcher.TAOBAO_SUG_URL = server.BaseUrl + "/sug?q={0}&code=utf-8&callback=__jsonp_cb_sug_{1}";
             TaobaoSearcher.TAOBAO_SEARCH_URL = server.BaseUrl + "/rs?key={0}&_ksTS={1}_387&callback=__jp1";
             SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL = server.BaseUrl + "/v1.2/login.htm";
