@@ -1,6 +1,6 @@
 /*
  * Stand-in for the hidden string table FrmControlsShow reads its texts through. The table is not
- * decoded: every entry gives the empty string (see ../shared/JOBS.md, known limits).
+ * decoded: every entry gives the empty string (README, stand-ins).
  */
 namespace q3uifC6dT931xg0UY6
 {

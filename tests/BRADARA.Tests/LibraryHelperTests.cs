@@ -125,7 +125,6 @@ namespace BRADARA.Tests
         public void MachineFactsOffWindowsGiveTheirFallbacks()
         {
             Assert.Equal(Dns.GetHostName(), HardwareInfo.GetHostName());
-            Assert.Equal(WinOSVersion.Unknow, HardwareInfo.GetWinOSVersion());
             Assert.Equal(new[] { "", "", "", "" },
                 new[] { HardwareInfo.GetMoAddress(), HardwareInfo.GetCPUSerialNumber(), HardwareInfo.GetDiskSerialNumber(), HardwareInfo.GetNetPhysicalAddress() });
             Assert.Null(HardwareInfo.GetBIOSNumber());

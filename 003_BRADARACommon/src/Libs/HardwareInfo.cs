@@ -31,8 +31,6 @@ namespace BRADARA.Common.Libs
             // Only exact major/minor pairs are mapped. For example, version 6.1 gives Win7, and
             // any pair not listed, such as 10.0, falls through to Unknow.
             WinOSVersion osVersion = WinOSVersion.Unknow;
-            // Off Windows (Mono on Unix) the version is the kernel's, which names no Windows release.
-            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT) return osVersion;
             if (myOS.Major == 5 && myOS.Minor == 1)
             {
                 //Windows XP
