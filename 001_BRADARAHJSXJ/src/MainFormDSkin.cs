@@ -199,8 +199,8 @@ namespace BRADARA.HJSXJ
                             (i, n) =>
                             {
                                 // The progress callback can run off the UI thread, so the bar is
-                                // updated through Invoke.
-                                progressSearch.Invoke(
+                                // updated through the form's Invoke (the hidden bar has no handle yet).
+                                this.Invoke(
                                     new Action(
                                         () =>
                                         {

@@ -57,7 +57,7 @@ namespace BRADARA.HJSXJ
         /// <summary>
         /// 下一次下架时间：上架后每七天下架并重新上架，取晚于 now 的第一个
         /// </summary>
-        public static DateTime NextDownTime(DateTime listTime, DateTime now)
+        private static DateTime NextDownTime(DateTime listTime, DateTime now)
         {
             DateTime downTime = listTime + Cycle;
             if (downTime <= now)

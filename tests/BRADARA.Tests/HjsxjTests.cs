@@ -25,14 +25,14 @@ namespace BRADARA.Tests
             return grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue.ToString()).ToArray();
         }
 
-        /// <summary>An analysis view on a shown form, bound to delisting times (2026-12-21 is a Monday).</summary>
+        /// <summary>The main window's analysis view, shown and bound to delisting times (2026-12-21 is a Monday).</summary>
         private static AnalyseControl BoundAnalyse(Form form, params string[] downTimes)
         {
             var days = new DataOneDayCollection();
             days.Adds(downTimes.Select(t => new DataUpDown { DownTime = DateTime.Parse(t) }).ToList());
-            var analyse = new AnalyseControl();
-            form.Controls.Add(analyse);
+            var analyse = Find<AnalyseControl>(form, "analyseControl1");
             form.Show();
+            analyse.Visible = true;
             analyse.CustomBindingData(days);
             Application.DoEvents();
             return analyse;
@@ -60,7 +60,7 @@ namespace BRADARA.Tests
         }
 
         [Fact]
-        public void H2_search_lists_the_found_items_ten_a_page_and_a_blank_keyword_starts_nothing()
+        public void H2_search_lists_the_found_items_ten_a_page_again_and_again_and_a_blank_keyword_starts_nothing()
         {
             var server = new MarketServer.MarketServer(MarketServer.MarketServer.FreePort()).Start();
             SearchManager.SEARCH_URL = server.BaseUrl + "/search?q={0}";
@@ -76,17 +76,26 @@ namespace BRADARA.Tests
                 submit.PerformClick();
                 Assert.True(search.Enabled);
 
-                search.SearchText = "连衣裙";
-                submit.PerformClick();
-                Assert.False(search.Enabled);
                 var grid = Find<DataGridView>(form, "dataGridView1");
-                var until = DateTime.Now.AddSeconds(30);
-                while (!(search.Enabled && grid.Rows.Count > 0) && DateTime.Now < until) Application.DoEvents();
-                Assert.Equal(10, grid.Rows.Count);
-                Assert.StartsWith("连衣裙", Row(grid, 0)[0]);
+                Action<string> searchFor = keyword =>
+                {
+                    search.SearchText = keyword;
+                    submit.PerformClick();
+                    Assert.False(search.Enabled);
+                    var until = DateTime.Now.AddSeconds(30);
+                    while (!(search.Enabled && grid.Rows.Count > 0 && Row(grid, 0)[0].StartsWith(keyword)) && DateTime.Now < until) Application.DoEvents();
+                    Assert.StartsWith(keyword, Row(grid, 0)[0]);
+                    Assert.Equal(10, grid.Rows.Count);
+                };
+                searchFor("连衣裙");
+                // 连衣裙 女 夏季 was listed 2026-11-10 12:41:03: it delists every seven days from then, next within the coming week.
+                var downTime = ((DataUpDown)grid.Rows[0].DataBoundItem).DownTime;
+                Assert.InRange(downTime, DateTime.Now, DateTime.Now.AddDays(7));
+                Assert.Equal(0, (downTime - new DateTime(2026, 11, 10, 12, 41, 3)).Ticks % TimeSpan.FromDays(7).Ticks);
 
                 Find<PageNavigator>(form, "pageNavigator1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == "2").PerformClick();
                 Assert.Equal(7, grid.Rows.Count);
+                searchFor("手机壳");
             }
             finally
             {
@@ -98,7 +107,7 @@ namespace BRADARA.Tests
         [Fact]
         public void H3_analysis_table_counts_the_delisting_hours_and_marks_low_counts()
         {
-            using (var form = new Form())
+            using (var form = new MainFormDSkin())
             {
                 var grid = Find<DataGridView>(BoundAnalyse(form, Monday10), "dgviewSearchResult");
                 Assert.Equal(25, grid.Rows.Count);
@@ -110,9 +119,12 @@ namespace BRADARA.Tests
         [Fact]
         public void H4_chart_has_one_line_per_weekday_over_the_24_hours()
         {
-            using (var form = new Form())
+            using (var form = new MainFormDSkin())
             {
-                var chart = Find<Chart>(BoundAnalyse(form, Monday10), "chartSearchResult");
+                var analyse = BoundAnalyse(form, Monday10);
+                Find<RadioButton>(analyse, "dataImage").Checked = true;
+                var chart = Find<Chart>(analyse, "chartSearchResult");
+                Assert.True(chart.Visible && chart.Right <= analyse.ClientSize.Width, chart.Bounds + " in " + analyse.ClientSize);
                 Assert.Equal(7, chart.Series.Count);
                 Assert.All(chart.Series, s => Assert.Equal(24, s.Points.Count));
                 Assert.StartsWith("星期一", chart.Series[0].Name);
@@ -132,15 +144,6 @@ namespace BRADARA.Tests
             var chart = days.GenerateDataChart();
             Assert.Equal(new[] { "星期一", "星期二", "星期三", "星期四", "星期五", "星期六", "星期日" },
                 chart.Columns.Cast<System.Data.DataColumn>().Skip(1).Select(c => c.ColumnName.Substring(0, 3)));
-        }
-
-        [Fact]
-        public void Next_delisting_is_the_first_seven_day_cycle_end_after_now()
-        {
-            var now = new DateTime(2026, 12, 18, 4, 0, 0);
-            Assert.Equal(new DateTime(2026, 12, 22, 12, 41, 3), SearchManager.NextDownTime(new DateTime(2026, 11, 10, 12, 41, 3), now));
-            Assert.Equal(new DateTime(2026, 12, 25, 4, 0, 0), SearchManager.NextDownTime(new DateTime(2026, 12, 11, 4, 0, 0), now));
-            Assert.Equal(new DateTime(2026, 12, 27, 9, 0, 0), SearchManager.NextDownTime(new DateTime(2026, 12, 20, 9, 0, 0), now));
         }
 
         [Fact]

@@ -39,6 +39,8 @@ namespace BRADARA.HJSXJ.UserControls
         {
             if (dataImage.Checked)
             {
+                // Mono lays out no hidden anchored child, so the chart takes the grid's place here.
+                chartSearchResult.Bounds = dgviewSearchResult.Bounds;
                 dgviewSearchResult.Visible = false;
                 chartSearchResult.Visible = true;
             }
