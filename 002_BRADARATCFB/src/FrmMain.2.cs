@@ -39,14 +39,18 @@ namespace BRADARA.TCFB
             {
                 dgvColImpression.DataPropertyName = "AvgImpression";
                 dgvColClick.DataPropertyName = "AvgClick";
-                dgvColCtr.DataPropertyName = "AvgCtr";
+                dgvColCtr.DataPropertyName = "AvgCtrPercent";
             }
             else
             {
                 dgvColImpression.DataPropertyName = "Impression";
                 dgvColClick.DataPropertyName = "Click";
-                dgvColCtr.DataPropertyName = "Ctr";
+                dgvColCtr.DataPropertyName = "CtrPercent";
             }
+            // The grid reads the other figures only when it is bound again.
+            var source = dgvTBKeywordsList3.DataSource;
+            dgvTBKeywordsList3.DataSource = null;
+            dgvTBKeywordsList3.DataSource = source;
         }
 
         /// <summary>
@@ -138,10 +142,10 @@ namespace BRADARA.TCFB
                     "Source",
                     "Impression",
                     "Click",
-                    "Ctr",
+                    "CtrPercent",
                     "AvgImpression",
                     "AvgClick",
-                    "AvgCtr"
+                    "AvgCtrPercent"
                     };
 
             Action<IWorkbook, ISheet> setSheetFunc = ApplyExportColumnWidths;

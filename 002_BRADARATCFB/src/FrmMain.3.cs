@@ -185,10 +185,13 @@ namespace BRADARA.TCFB
             };
             Action<IWorkbook, ICell> cellStyleFunc = ApplyPercentCellFormat;
 
-            // Writing runs on a background task through the export context's ExportToExcel. The
-            // caller gets the task and reads the helper's boolean result from it.
-            var context = new ExcelExportContext { owner = this, list = list, fileName = fileName, fieldNames = fieldNames, setSheetFunc = setSheetFunc, setHeaderCellStyleFunc = setHeaderCellStyleFunc, setCellStyleFunc = cellStyleFunc };
-            var t = Task.Factory.StartNew<bool>(context.ExportToExcel);
+            // Writing runs on a background task. The caller gets the task and reads the helper's
+            // boolean result from it, while errorMsg receives any message through the captured
+            // ref.
+            var t = Task.Factory.StartNew(() =>
+            {
+                return NPOIExcelHelper.ExportExcel(out errorMsg, list, fileName, fieldNames, FieldHandleType.None, HeaderDisplayMode.Only, setSheetFunc, setHeaderCellStyleFunc, cellStyleFunc);
+            });
             t.ContinueWith(_t =>
             {
                 Invoke(new Action(() =>

@@ -117,10 +117,13 @@ namespace BRADARA.TCFB
             this.dSkinTabControl1.Controls.Add(this.dSkinTabPage1);
             this.dSkinTabControl1.Controls.Add(this.dSkinTabPage2);
             this.dSkinTabControl1.Controls.Add(this.dSkinTabPage3);
+            this.dSkinTabControl1.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            this.dSkinTabControl1.ItemSize = new System.Drawing.Size(0, 1);
             this.dSkinTabControl1.Location = new System.Drawing.Point(10, 118);
             this.dSkinTabControl1.Name = "dSkinTabControl1";
             this.dSkinTabControl1.SelectedIndex = 0;
             this.dSkinTabControl1.Size = new System.Drawing.Size(1004, 526);
+            this.dSkinTabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.dSkinTabControl1.TabIndex = 1;
             // 
             // dSkinTabPage1
@@ -503,7 +506,7 @@ namespace BRADARA.TCFB
             // 
             // dgvColCtr
             // 
-            this.dgvColCtr.DataPropertyName = "Ctr";
+            this.dgvColCtr.DataPropertyName = "CtrPercent";
             this.dgvColCtr.HeaderText = "点击率(%)";
             this.dgvColCtr.Name = "dgvColCtr";
             this.dgvColCtr.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;

@@ -16,5 +16,11 @@ namespace BRADARA.Common
         /// </summary>
         [ManualName("排除")]
         Exclude = 1,
+
+        /// <summary>
+        /// 不处理
+        /// </summary>
+        [ManualName("不处理")]
+        None = 2,
     }
 }

@@ -33,6 +33,12 @@ namespace BRADARA.Common
         /// 显示英文和中文列名
         /// </summary>
         [ManualName("显示英文和中文列名")]
-        Both = 3
+        Both = 3,
+
+        /// <summary>
+        /// 仅显示列名
+        /// </summary>
+        [ManualName("仅显示列名")]
+        Only = 4
     }
 }

@@ -7,7 +7,7 @@
  *   `g_user = {...}` with the token the sign-in issued; otherwise a page asking to sign in.
  * - Login user (/v1.2/user/getLoginUser.htm): the session's user info under "result", or no result.
  * - Market-analysis report (/v1.2/report/getMarketAnalysisReport.htm, POST with _tb_token_): for an
- *   issued token, one row a day from reportStart to reportEnd, computed from the keyword (its count in
+ *   issued token, one row a day from reportEnd back to reportStart, computed from the keyword (its count in
  *   the catalogue and a hash of it) and the date; without an issued token, no report.
  */
 using System;
@@ -161,7 +161,7 @@ namespace MarketServer
         }
 
         /// <summary>
-        /// The report's rows, one a day from start to end (at most 366): figures computed from the
+        /// The report's rows, one a day from end back to start (at most 366): figures computed from the
         /// keyword's count in the catalogue, a hash of the keyword and the day.
         /// </summary>
         public List<SubwayReportRow> SubwayMarketAnalysis(string keyword, DateTime start, DateTime end)
@@ -170,7 +170,7 @@ namespace MarketServer
             uint h = 2166136261;
             foreach (byte b in Encoding.UTF8.GetBytes(keyword)) h = (h ^ b) * 16777619;
             var rows = new List<SubwayReportRow>();
-            for (DateTime d = start.Date; d <= end.Date && rows.Count < 366; d = d.AddDays(1))
+            for (DateTime d = end.Date; d >= start.Date && rows.Count < 366; d = d.AddDays(-1))
             {
                 int day = (d - new DateTime(2000, 1, 1)).Days;
                 decimal impression = 200 * (count + 1) + h % 997 + (uint)(day * 37 + h) % 300;

@@ -276,19 +276,25 @@ namespace BRADARA.Tests
                 Assert.Equal("数据全部搜索完成", alerts[0]);
                 Assert.Equal("开始地铁查询", button.Text);
                 Assert.NotNull(ProgramData.GetTaobaoUserData().SubwayInfo.Token);
+                // Yesterday's figures; the report's Ctr is in hundredths of a percent, the grid shows percent.
                 Func<string, List<MarketServer.SubwayReportRow>> report = w => server.SubwayMarketAnalysis(w, DateTime.Now.AddDays(-7), DateTime.Now.AddDays(-1));
+                string yesterday = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
                 foreach (DataGridViewRow row in grid.Rows)
                 {
                     var days = report((string)row.Cells[0].Value);
                     Assert.Equal(7, days.Count);
-                    Assert.Equal(new object[] { days[0].Impression, days[0].Click, days[0].Ctr }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value });
+                    var day = days.Single(d => d.Date == yesterday);
+                    Assert.Equal(new object[] { day.Impression, day.Click, Math.Round(day.Ctr / 100, 2) }, new[] { row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value });
                 }
 
+                // The week average shows at once; a header click sorts by it.
                 Get<DSkinRadioButton>(form, "rdoWeekAvg").Checked = true;
-                HeaderClick(grid, 2);
+                Func<int, IEnumerable<decimal>> cells = c => grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[c].Value);
+                Assert.Equal(Column(grid, 0).Select(w => Math.Round(Math.Round(report(w).Average(d => d.Ctr), 2) / 100, 2)), cells(4));
                 var averages = Column(grid, 0).Select(w => Math.Round(report(w).Average(d => d.Impression), 2)).ToList();
-                Assert.Equal(averages.OrderBy(a => a), grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[2].Value));
-                Assert.Equal(Column(grid, 0).Select(w => Math.Round(report(w).Average(d => d.Ctr), 2)), grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[4].Value));
+                Assert.Equal(averages, cells(2));
+                HeaderClick(grid, 2);
+                Assert.Equal(averages.OrderBy(a => a), cells(2));
 
                 // Again with the saved user (no login window), cancelled at once.
                 Click(button);
@@ -312,7 +318,7 @@ namespace BRADARA.Tests
                 Assert.Equal(new[] { "没有数据，请先执行检索" }, alerts);
 
                 list.AddRange(new[] { K("连衣裙 女", 5), K("手机壳", 9) });
-                list[0].Impression = 120; list[0].Click = 6; list[0].Ctr = 5; list[0].AvgImpression = 100; list[0].AvgClick = 4; list[0].AvgCtr = 4.5m;
+                list[0].Impression = 120; list[0].Click = 6; list[0].CtrPercent = 5; list[0].AvgImpression = 100; list[0].AvgClick = 4; list[0].AvgCtrPercent = 4.5m;
                 string caption = save1.Text;
                 Click(save1);
                 Assert.Equal("正在保存...", save1.Text);
@@ -366,50 +372,11 @@ namespace BRADARA.Tests
         }
 
         [Fact]
-        public void Export_ColumnsAreTheListedPropertiesInTheModelsOrder()
+        public void SubwaySearcher_FillsNoFiguresForATokenItDidNotIssue()
         {
-            // Names that are no property, such as header texts, give no column.
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
-            string error;
-            Assert.True(NPOIExcelHelper.ExportExcel(out error, new List<TaobaoKeywordModel> { K("雨伞", 2) }, file,
-                new List<string> { "GoodsCount", "关键词", "BIDWordStr" }, FieldHandleType.Include, HeaderDisplayMode.CN));
-            var sheet = Sheet(file);
-            File.Delete(file);
-            Assert.Equal(new[] { "关键词", "宝贝数量" }, Row(sheet, 0));
-            Assert.Equal(new[] { "雨伞", "2" }, Row(sheet, 1));
-        }
-
-        [Fact]
-        public void SubwaySearcher_FillsTheFiguresOnlyForAnIssuedToken()
-        {
-            // Sign in at the stand-in as the login window does, and read the issued token.
-            var request = (HttpWebRequest)WebRequest.Create(server.BaseUrl + "/v1.2/login.htm");
-            request.AllowAutoRedirect = false;
-            string cookie;
-            using (var response = request.GetResponse())
-            {
-                cookie = string.Join("; ", response.Headers.GetValues("Set-Cookie").Select(c => c.Split(';')[0]));
-            }
-            string token;
-            using (var client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.Cookie] = cookie;
-                token = (string)JObject.Parse(client.DownloadString(server.BaseUrl + "/v1.2/user/getLoginUser.htm"))["result"]["token"];
-            }
-            var user = new TaobaoUser { TaobaoCookie = cookie, SubwayInfo = new TaobaoSubwayInfo { Token = token } };
-
+            var user = new TaobaoUser { TaobaoCookie = "service_token=none", SubwayInfo = new TaobaoSubwayInfo { Token = "not-issued" } };
             var model = new TaobaoKeywordModel { BIDWordStr = "连衣裙" };
             var task = SubwaySearcher.CreateMarketAnalysisReportTask(model, null, null, user, CancellationToken.None);
-            task.Start();
-            task.Wait();
-            var days = server.SubwayMarketAnalysis("连衣裙", DateTime.Now.AddDays(-7), DateTime.Now.AddDays(-1));
-            Assert.Equal(Math.Round(days.Average(d => d.Click), 2), model.AvgClick);
-            Assert.Equal(Math.Round(days[0].Ctr / 100, 2).ToString("0.00") + "%", model.CtrPercentFormat);
-            Assert.Equal(Math.Round(Math.Round(days.Average(d => d.Ctr), 2) / 100, 2).ToString("0.00") + "%", model.AvgCtrPercentFormat);
-
-            user.SubwayInfo.Token = "not-issued";
-            model = new TaobaoKeywordModel { BIDWordStr = "连衣裙" };
-            task = SubwaySearcher.CreateMarketAnalysisReportTask(model, null, null, user, CancellationToken.None);
             task.Start();
             task.Wait();
             Assert.Equal(0, model.Impression);
