@@ -42,10 +42,6 @@ namespace CefSharp
         {
         }
 
-        public static void Shutdown()
-        {
-        }
-
         public static ICookieManager GetGlobalCookieManager()
         {
             return cookieManager;
@@ -88,8 +84,7 @@ namespace CefSharp
         {
             return new Cookie
             {
-                Name = c.Name, Value = c.Value, Domain = c.Domain, Path = c.Path, Secure = c.Secure, HttpOnly = c.HttpOnly,
-                Expires = c.Expires == DateTime.MinValue ? (DateTime?)null : c.Expires
+                Name = c.Name, Value = c.Value, Path = c.Path
             };
         }
 

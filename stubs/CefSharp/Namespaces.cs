@@ -36,11 +36,7 @@ namespace CefSharp
     {
         public string Name { get; set; }
         public string Value { get; set; }
-        public string Domain { get; set; }
         public string Path { get; set; }
-        public bool Secure { get; set; }
-        public bool HttpOnly { get; set; }
-        public DateTime? Expires { get; set; }
     }
 
     public interface ICookieVisitor
@@ -63,15 +59,11 @@ namespace CefSharp
     public interface IFrame
     {
         string Url { get; }
-        bool IsMain { get; }
         Task<string> GetSourceAsync();
-        Task<string> GetTextAsync();
     }
 
     public interface IBrowser
     {
-        IFrame MainFrame { get; }
-        IFrame GetMainFrame();
         void ShowDevTools();
         void CloseDevTools();
     }
@@ -182,14 +174,5 @@ namespace CefSharp
         public string Message { get; private set; }
         public string Source { get; private set; }
         public int Line { get; private set; }
-    }
-
-    public static class WebBrowserExtensions
-    {
-        /// <summary>The main frame's page text.</summary>
-        public static Task<string> GetSourceAsync(this IWebBrowser browser)
-        {
-            return browser.GetBrowser().MainFrame.GetSourceAsync();
-        }
     }
 }

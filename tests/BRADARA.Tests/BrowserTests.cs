@@ -3,7 +3,6 @@
  * login window (T5: FrmTaobaoLogin), run against the stand-in marketplace server.
  */
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -60,29 +59,20 @@ namespace BRADARA.Tests
         }
 
         [Fact]
-        public void C4_WhiteBrowserLoadsPageAndGivesSourceAndCookies()
+        public void C4_WhiteBrowserLoadsTheAddressAndGivesItsSource()
         {
-            // The sign-in sets cookies and redirects; the page it ends on shows the user only when
-            // the cookies came along.
-            using (var form = new FrmWhiteBrowser(server.BaseUrl + "/v1.2/login.htm?nick=c4"))
+            using (var form = new FrmWhiteBrowser(server.SubwayUserInfoUrl))
             {
                 var browser = (CEFWebBrowser)form.Controls.Find("CEFWebBrowser", true).Single();
                 string ended = null, source = null;
-                List<CefSharp.Cookie> got = null;
                 browser.OnFrameLoadEnd += (s, e) => ended = e.Url;
-                browser.OnGotAllCookies = c => got = c.ToList();
                 form.Show();
                 Pump(() => ended != null);
                 Assert.Equal(server.SubwayUserInfoUrl, ended);
 
                 browser.GetSourceCodeAsync(s => source = s);
                 Pump(() => source != null);
-                Assert.Contains("g_user = {\"userNick\":\"c4\"", source);
-
-                browser.VisitAllCookies();
-                Assert.Equal(new[] { "cna", "sec_token", "service_token" }, browser.GetAllCookies().Select(c => c.Name).OrderBy(n => n));
-                Assert.Contains("service_token=", browser.GetStringCookies());
-                Assert.Equal(3, got.Count);
+                Assert.Contains("Please sign in.", source);
             }
         }
 

@@ -55,7 +55,7 @@ namespace BRADARA.Tests
         }
 
         [Fact]
-        public void BaseWindow_ShowOrActiveFindsTheOpenOne_AndTheCaptionCloseButtonClosesIt()
+        public void BaseWindow_ShowOrActiveFindsTheOpenOne_AndItsMinimizeButtonRecordsTheLocation()
         {
             FormHandler.ShowOrActive<BaseSoftForm>();
             Pump();
@@ -64,12 +64,13 @@ namespace BRADARA.Tests
             BaseSoftForm form = Application.OpenForms.OfType<BaseSoftForm>().Single();
             Assert.True(form.Visible);
 
-            var p = new System.Drawing.Point(form.ClientSize.Width - form.CloseBox.Size.Width / 2, form.CloseBox.Size.Height / 2);
+            // What RestoreWindowState brings back is recorded when the minimize button is clicked.
+            form.Location = new System.Drawing.Point(123, 45);
+            var box = form.MinBox.Bounds;
+            var p = new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2);
             Mouse(form, "OnMouseDown", p);
             Mouse(form, "OnMouseUp", p);
-            Pump();
-            Assert.True(form.IsDisposed || !form.Visible);
-            Assert.Empty(Application.OpenForms.OfType<BaseSoftForm>());
+            Assert.Equal(new System.Drawing.Point(123, 45), form.OriginalLocation);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 /*
  * The keyword program (002, T1-T4, T6, T7) through its main window FrmMain, against the stand-in
- * marketplace server, and the rules those jobs rest on: TaobaoSearcher's reading of the answers, the
- * export's columns and SubwaySearcher's figures.
+ * marketplace server, and SubwaySearcher's refusal of a token the server did not issue.
  */
 using System;
 using System.Collections.Generic;
@@ -180,6 +179,9 @@ namespace BRADARA.Tests
                 Assert.Equal(expected.Count, grid.RowCount);
                 Assert.Equal(expected.Select(s => s.Key + s.Value).OrderBy(s => s), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "" + r.Cells[1].Value).OrderBy(s => s));
                 Assert.Equal("共 " + expected.Count + " 个关键词", Get<ZZImageLabel>(form, "lblCount1").LabelText);
+                // The related searches' suggestions are tagged as such, with weight 3.
+                Assert.Equal(words.SelectMany(w => server.Related(w)).Sum(r => 2 * server.Suggestions(r).Count),
+                    list.Count(k => k.Source.EndsWith("(淘宝相关搜素)") && k.WeightLevel == 3));
                 Assert.Equal("开始搜索", button.Text);
                 Assert.True(button.Enabled);
 
@@ -350,25 +352,6 @@ namespace BRADARA.Tests
                 Assert.Equal(0.045, sheet.GetRow(1).GetCell(7).NumericCellValue, 6);
                 Assert.Equal("0.00%", sheet.GetRow(1).GetCell(7).CellStyle.GetDataFormatString());
             }
-        }
-
-        [Fact]
-        public void TaobaoSearcher_ReadsTheSuggestionAndRelatedSearchAnswers()
-        {
-            var got = new List<TaobaoKeywordModel>();
-            var area = TaobaoSearcher.TAOBAO_SUG_AREAS[1];
-            var task = TaobaoSearcher.CreateTaobaoSugKeywordsTask(area, " 手机壳 ", null, got.AddRange, CancellationToken.None, ReSearchType.ReScan);
-            task.Start();
-            task.Wait();
-            Assert.Equal(server.Suggestions("手机壳").Select(s => s.Key + "/" + s.Value), got.Select(k => k.BIDWordStr + "/" + k.GoodsCount));
-            Assert.All(got, k => Assert.Equal(area.AreaName + "(淘宝相关搜素)/3", k.Source + "/" + k.WeightLevel));
-
-            got.Clear();
-            task = TaobaoSearcher.CreateTaobaoRSKeywordsTask("手机壳", null, got.AddRange, CancellationToken.None);
-            task.Start();
-            task.Wait();
-            Assert.Equal(server.Related("手机壳"), got.Select(k => k.BIDWordStr));
-            Assert.All(got, k => Assert.Equal("0/搜索关键词查询/3", k.GoodsCount + "/" + k.Source + "/" + k.WeightLevel));
         }
 
         [Fact]

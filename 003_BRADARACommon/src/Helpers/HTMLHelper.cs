@@ -9,14 +9,10 @@ namespace BRADARA.Common.Helpers
     public static class HTMLHelper
     {
         /// <summary>
-        /// "&lt;b&gt;连衣裙&lt;/b&gt;&amp;nbsp;女" gives "连衣裙女"; null gives "".
+        /// "&lt;b&gt;连衣裙&lt;/b&gt;&amp;nbsp;女" gives "连衣裙女".
         /// </summary>
         public static string NoHTML(string html)
         {
-            if (string.IsNullOrEmpty(html))
-            {
-                return string.Empty;
-            }
             string text = Regex.Replace(html, "<[^>]*>", string.Empty);
             text = Regex.Replace(text, "&(#\\d+|#x[0-9a-fA-F]+|[a-zA-Z]+);", string.Empty);
             return text.Trim();

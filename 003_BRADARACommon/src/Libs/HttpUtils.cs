@@ -4,8 +4,8 @@
  * feed that body to JsonConvertExt. The synchronous helpers mostly catch network failures and
  * return an empty body instead of throwing. Asynchronous calls follow a fixed order:
  * AsyncRequestUIHandle with Begin locks the controls, a WebClient request runs, and a completion
- * lambda reads, deserializes and hands the result to a handler or an alert. Some paths then call
- * AsyncRequestUIHandle with End. The WebClient completion handlers find the response headers by
+ * lambda reads, deserializes and hands the result to a handler or an alert. Every completion then
+ * calls AsyncRequestUIHandle with End. The WebClient completion handlers find the response headers by
  * receiving the WebClient itself as the async UserState.
  */
 using System;

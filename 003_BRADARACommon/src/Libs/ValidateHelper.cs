@@ -12,7 +12,7 @@ namespace BRADARA.Common.Libs
         /// </summary>
         public static bool IsEmail(string input)
         {
-            return !string.IsNullOrEmpty(input) && Regex.IsMatch(input, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
+            return Regex.IsMatch(input, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
         }
     }
 }

@@ -36,11 +36,5 @@ namespace BRADARA.Common.ZZControls
             get { return lblLabelText.Text; }
             set { lblLabelText.Text = value; }
         }
-
-        public Image Image
-        {
-            get { return picImage.Image; }
-            set { picImage.Image = value; }
-        }
     }
 }

@@ -46,10 +46,6 @@ namespace DSkin.Controls
             set { timer.Interval = Math.Max(1, value); }
         }
 
-        /// <summary>Index of the frame shown.</summary>
-        [Browsable(false)]
-        public int FrameIndex { get { return frame; } }
-
         private void NextFrame()
         {
             if (images == null || images.Length == 0) return;

@@ -109,7 +109,6 @@ namespace DSkin.Controls
                 int i = SelectedIndex;
                 if (tabControl != null && i >= 0 && i < tabControl.TabCount && tabControl.SelectedIndex != i)
                     tabControl.SelectedIndex = i;
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -119,8 +118,6 @@ namespace DSkin.Controls
             get { return selectedItem == null ? -1 : Items.IndexOf(selectedItem); }
             set { SelectedItem = value >= 0 && value < Items.Count ? Items[value] as DSkinTabItem : null; }
         }
-
-        public event EventHandler SelectedIndexChanged;
 
         /// <summary>Places the items side by side from the left edge.</summary>
         private void LayoutItems()

@@ -73,10 +73,6 @@ namespace DSkin.Controls
         public Color TransparencyKey { get; set; }
         public bool BitmapCache { get; set; }
 
-        /// <summary>Whether the hint is shown now.</summary>
-        [Browsable(false)]
-        public bool IsWaterTextShown { get { return waterLabel.Visible; } }
-
 
         private void UpdateWater()
         {

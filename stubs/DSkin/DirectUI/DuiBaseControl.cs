@@ -125,7 +125,6 @@ namespace DSkin.DirectUI
             {
                 if (text == value) return;
                 text = value ?? "";
-                OnTextChanged(EventArgs.Empty);
                 Invalidate();
             }
         }
@@ -207,11 +206,8 @@ namespace DSkin.DirectUI
         private void SetBounds(Rectangle value)
         {
             if (bounds == value) return;
-            bool resized = bounds.Size != value.Size;
             Invalidate(true);
             bounds = value;
-            if (resized) OnSizeChanged(EventArgs.Empty);
-            OnLocationChanged(EventArgs.Empty);
             Invalidate(true);
         }
 
@@ -233,9 +229,6 @@ namespace DSkin.DirectUI
 
         public event EventHandler Load;
         public event EventHandler Click;
-        public event EventHandler TextChanged;
-        public event EventHandler SizeChanged;
-        public event EventHandler LocationChanged;
         public event EventHandler<DuiMouseEventArgs> MouseClick;
         public event EventHandler<DuiMouseEventArgs> MouseDown;
         public event EventHandler<DuiMouseEventArgs> MouseUp;
@@ -263,9 +256,6 @@ namespace DSkin.DirectUI
         }
 
         protected virtual void OnLoad(EventArgs e) { Load?.Invoke(this, e); }
-        protected virtual void OnTextChanged(EventArgs e) { TextChanged?.Invoke(this, e); }
-        protected virtual void OnSizeChanged(EventArgs e) { SizeChanged?.Invoke(this, e); }
-        protected virtual void OnLocationChanged(EventArgs e) { LocationChanged?.Invoke(this, e); }
         protected virtual void OnClick(EventArgs e) { Click?.Invoke(this, e); }
 
         protected virtual void OnMouseEnter(MouseEventArgs e)

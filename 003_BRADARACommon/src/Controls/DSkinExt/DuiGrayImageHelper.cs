@@ -2,7 +2,6 @@
  * Draws the cached background images of the DirectUI controls: a polygon filled with one colour on
  * a transparent bitmap of the control's size.
  */
-using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -12,15 +11,12 @@ namespace BRADARA.Common.Controls.DSkinExt
     {
         public static Image CreatePolygon(Color color, int width, int height, Point[] points)
         {
-            Bitmap bitmap = new Bitmap(Math.Max(width, 1), Math.Max(height, 1));
+            Bitmap bitmap = new Bitmap(width, height);
             using (Graphics g = Graphics.FromImage(bitmap))
             using (SolidBrush brush = new SolidBrush(color))
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;
-                if (points != null && points.Length > 2)
-                {
-                    g.FillPolygon(brush, points);
-                }
+                g.FillPolygon(brush, points);
             }
             return bitmap;
         }
