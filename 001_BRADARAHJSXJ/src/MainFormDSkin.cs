@@ -199,7 +199,7 @@ namespace BRADARA.HJSXJ
                             (i, n) =>
                             {
                                 // The progress callback can run off the UI thread, so the bar is
-                                // updated through the form's Invoke (the hidden bar has no handle yet).
+                                // updated through the form's Invoke: the hidden bar has no handle.
                                 this.Invoke(
                                     new Action(
                                         () =>

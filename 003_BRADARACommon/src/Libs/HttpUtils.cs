@@ -5,8 +5,8 @@
  * return an empty body instead of throwing. Asynchronous calls follow a fixed order:
  * AsyncRequestUIHandle with Begin locks the controls, a WebClient request runs, and a completion
  * lambda reads, deserializes and hands the result to a handler or an alert. Every completion then
- * calls AsyncRequestUIHandle with End. The WebClient completion handlers find the response headers by
- * receiving the WebClient itself as the async UserState.
+ * calls AsyncRequestUIHandle with End. The WebClient completion handlers find the response headers
+ * by receiving the WebClient itself as the async UserState.
  */
 using System;
 using System.Collections.Specialized;
