@@ -81,6 +81,13 @@ namespace BRADARA.Tests
             string file = Path.Combine(dir, "s.bin");
             streams.StreamToFile(streams.BytesToStream(bytes), file);
             Assert.Equal(bytes, streams.StreamToBytes(streams.FileToStream(file)));
+            // A stream already partly read still gives its whole content.
+            Stream used = streams.BytesToStream(bytes);
+            used.ReadByte();
+            streams.StreamToFile(used, file);
+            Assert.Equal(bytes, File.ReadAllBytes(file));
+            used.ReadByte();
+            Assert.Equal(bytes, streams.StreamToBytes(used));
         }
 
         [Fact]

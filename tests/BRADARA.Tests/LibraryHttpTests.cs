@@ -51,7 +51,8 @@ namespace BRADARA.Tests
                     : enc.GetBytes(new JObject { ["code"] = "200", ["msg"] = c.Request.Headers["Cookie"],
                         ["data"] = c.Request.HttpMethod == "POST" ? enc.GetString(body.ToArray()) : q["q"] + "中文" }.ToString());
                 c.Response.AppendHeader("Set-Cookie", "sid=s1; path=/");
-                c.Response.ContentLength64 = reply.Length;
+                if (q["chunked"] != null) c.Response.SendChunked = true;
+                else c.Response.ContentLength64 = reply.Length;
                 c.Response.OutputStream.Write(reply, 0, reply.Length);
                 c.Response.Close();
             }
@@ -156,6 +157,9 @@ namespace BRADARA.Tests
                 Assert.Equal(EchoServer.Png, File.ReadAllBytes(file));
                 Assert.Equal(EchoServer.Png.Length, bar.Value);
                 Assert.Equal(2, HttpUtils.GetImage(server.Url + "img").Width);
+                // A body sent without Content-Length still downloads.
+                HttpUtils.DownloadFile(server.Url + "img?chunked=1", file, new ProgressBar(), new Label());
+                Assert.Equal(EchoServer.Png, File.ReadAllBytes(file));
 
                 File.WriteAllText(file, "file body");
                 string multipart = HttpUtils.HttpUploadFile(server.Url + "raw", "up", file, "a.txt", "text/plain", new NameValueCollection { { "id", "7" } }).ResponseString;
@@ -182,6 +186,7 @@ namespace BRADARA.Tests
             Assert.Equal(new[] { "x y", "104" }, new[] { query["b"], query["apiver"] });
             byte[] md5 = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("a=1apiver=104b=x yts=" + query["ts"]));
             Assert.Equal(BitConverter.ToString(md5).Replace("-", ""), query["sign"]);
+            Assert.Null(HttpUtility.ParseQueryString(new HttpStringBuilder().Append("a", null).GetQueryString())["a"]);
 
             // Keys are lower-cased, so a second key differing only in case is skipped, not a clash.
             var json = JObject.Parse(new HttpStringBuilder(JObject.Parse("{\"name\":\"m\",\"Name\":\"n\"}")).GetJsonString());

@@ -151,7 +151,8 @@ namespace BRADARA.Common.Class
             // covered. A second call fails here because "sign" already exists.
             _dictionary.Add("sign", GetSignString());
             StringBuilder sb = new StringBuilder();
-            foreach (var item in _dictionary)
+            // Null values are left out, as they are from the sign.
+            foreach (var item in _dictionary.Where(d => d.Value != null))
             {
                 // Only values are URL-encoded; keys are written raw, in the dictionary's own order
                 // rather than sorted.

@@ -1077,8 +1077,12 @@ namespace BRADARA.Common.Libs
                 using (Stream stream = webResponse.GetResponseStream())
                 {
                     // Image.FromStream decodes any format GDI+ recognizes; a body that isn't an
-                    // image, or any network error, ends in the catch and returns null.
-                    return Image.FromStream(stream);
+                    // image, or any network error, ends in the catch and returns null. The image
+                    // reads from a memory copy, which stays open for its lifetime, since GDI+ needs
+                    // its source stream open.
+                    MemoryStream memoryStream = new MemoryStream();
+                    stream.CopyTo(memoryStream);
+                    return Image.FromStream(memoryStream);
                 }
             }
             catch
@@ -1092,6 +1096,8 @@ namespace BRADARA.Common.Libs
         public static void DownloadFile(string url, string filename, ProgressBar progressBar, Label label1)
         {
             float percent = 0;
+            Stream st = null;
+            Stream so = null;
             try
             {
                 // Runs entirely on the calling thread, normally the UI thread, and keeps the
@@ -1099,15 +1105,16 @@ namespace BRADARA.Common.Libs
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 // ContentLength from the response headers is the denominator for the percentage,
-                // and the progress bar maximum is that value cast to int.
+                // and the progress bar maximum is that value cast to int; a reply without one
+                // (ContentLength -1) leaves the progress bar alone.
                 long totalBytes = response.ContentLength;
-                if (progressBar != null)
+                if (progressBar != null && totalBytes >= 0)
                 {
                     progressBar.Maximum = (int)totalBytes;
                 }
 
-                Stream st = response.GetResponseStream();
-                Stream so = new FileStream(filename, FileMode.Create);
+                st = response.GetResponseStream();
+                so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 // The file is copied 1024 bytes at a time; each Read may return fewer bytes, and a
                 // return of 0 marks the end of the stream.
@@ -1118,7 +1125,7 @@ namespace BRADARA.Common.Libs
                     totalDownloadedByte = osize + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
                     so.Write(by, 0, osize);
-                    if (progressBar != null)
+                    if (progressBar != null && totalBytes >= 0)
                     {
                         progressBar.Value = (int)totalDownloadedByte;
                     }
@@ -1141,6 +1148,12 @@ namespace BRADARA.Common.Libs
             {
                 // Failures are rethrown unchanged, so the caller sees the original exception.
                 throw;
+            }
+            finally
+            {
+                // Closes the file and the response stream when a failure cut the loop short.
+                so?.Close();
+                st?.Close();
             }
         }
 

@@ -25,10 +25,8 @@ namespace BRADARA.Common.Libs
             Image image = null;
             try
             {
-                using (MemoryStream ms = new MemoryStream(bytes))
-                {
-                    image = Image.FromStream(ms, true);
-                }
+                // 流不关闭：GDI+ 在图片的整个生命周期内都要读取它
+                image = Image.FromStream(new MemoryStream(bytes), true);
             }
             catch (Exception)
             {
@@ -47,7 +45,10 @@ namespace BRADARA.Common.Libs
             Image image = null;
             try
             {
-                image = Image.FromStream(stream);
+                // 图片从内存副本读取：GDI+ 在图片的整个生命周期内都要读取源流，而传入的流在此关闭
+                MemoryStream ms = new MemoryStream();
+                stream.CopyTo(ms);
+                image = Image.FromStream(ms);
                 stream.Close();
             }
             catch (Exception)
@@ -150,6 +151,9 @@ namespace BRADARA.Common.Libs
             Graphics g = Graphics.FromImage(b);
             g.DrawImage(i, 0, 0, new Rectangle(x, y, width, height), System.Drawing.GraphicsUnit.Pixel);
             b.Save(path_save);//保存图片  
+            g.Dispose();
+            b.Dispose();
+            i.Dispose();
         }
         /// <summary>
         /// 为图片创建缩略图
@@ -180,6 +184,9 @@ namespace BRADARA.Common.Libs
             Graphics g = Graphics.FromImage(a);
             g.DrawImage(i, 0, 0, width, height);//在空白处将原图画出来（根据上面的画布大小将原图缩小或放大）。  
             a.Save(path_save);//保存图片  
+            g.Dispose();
+            a.Dispose();
+            i.Dispose();
         }
         
         /// <summary>
@@ -204,6 +211,10 @@ namespace BRADARA.Common.Libs
             g.DrawImage(i2, i1.Width, 0, new Rectangle(0, 0, i2.Width, i2.Height), GraphicsUnit.Pixel);
 
             b.Save(path_save);//保存合并后的图片  
+            g.Dispose();
+            b.Dispose();
+            i1.Dispose();
+            i2.Dispose();
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Moves binary data between streams, byte arrays and files by holding the whole content in memory.
- * StreamToBytes and StreamToFile size a buffer from the stream's Length, read into it, and then
- * rewind the stream. The stream must therefore support Length and Seek, and it is left ready to be
+ * StreamToBytes and StreamToFile rewind the stream, read its whole Length from the start, and then
+ * rewind it again. The stream must therefore support Length and Seek, and it is left ready to be
  * read again from the start. FileToStream and BytesToStream return MemoryStream objects, so the
  * caller never holds a file handle.
  */
@@ -20,8 +20,8 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public byte[] StreamToBytes(Stream stream)
         {
-            byte[] bytes = new byte[stream.Length];
-            stream.Read(bytes, 0, bytes.Length);
+            stream.Seek(0, SeekOrigin.Begin);
+            byte[] bytes = new BinaryReader(stream).ReadBytes((int)stream.Length);
             // 设置当前流的位置为流的开始
             stream.Seek(0, SeekOrigin.Begin);
 
@@ -50,8 +50,8 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StreamToFile(Stream stream, string fileName)
         {
-            byte[] bytes = new byte[stream.Length];
-            stream.Read(bytes, 0, bytes.Length);
+            stream.Seek(0, SeekOrigin.Begin);
+            byte[] bytes = new BinaryReader(stream).ReadBytes((int)stream.Length);
             // 设置当前流的位置为流的开始
             stream.Seek(0, SeekOrigin.Begin);
 
