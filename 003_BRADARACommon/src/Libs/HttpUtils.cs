@@ -1082,6 +1082,7 @@ namespace BRADARA.Common.Libs
                     // its source stream open.
                     MemoryStream memoryStream = new MemoryStream();
                     stream.CopyTo(memoryStream);
+                    memoryStream.Position = 0;
                     return Image.FromStream(memoryStream);
                 }
             }

@@ -48,6 +48,7 @@ namespace BRADARA.Common.Libs
                 // 图片从内存副本读取：GDI+ 在图片的整个生命周期内都要读取源流，而传入的流在此关闭
                 MemoryStream ms = new MemoryStream();
                 stream.CopyTo(ms);
+                ms.Position = 0;
                 image = Image.FromStream(ms);
                 stream.Close();
             }
