@@ -2,8 +2,8 @@
  * Counts down events per hour for each weekday slot and turns the counts into two DataTables. The
  * constructor fills slots 0 to 6 (Monday to Sunday) for the next seven days, and Add or Adds then
  * raise the hour counter of the slot for each event's WeekDay. GenerateDataTable and
- * GenerateDataChart both first build slot 7, the per-hour sum over all days, so events should be
- * added before either call.
+ * GenerateDataChart both first build slot 7, the per-hour sum over all days, when an Add has left
+ * it unbuilt.
  */
 using System;
 using System.Collections.Generic;
@@ -16,8 +16,8 @@ namespace BRADARA.HJSXJ
     public class DataOneDayCollection
     {
         /// <summary>
-        /// Slots 0 to 6 hold Monday to Sunday and slot 7 holds the totals; slot 7 stays null until
-        /// GeneratePlusColumn runs.
+        /// Slots 0 to 6 hold Monday to Sunday and slot 7 holds the totals; slot 7 is null until
+        /// GeneratePlusColumn runs, and again after each Add.
         /// </summary>
         private DataOneDay[] WeekDaysPlus;
 
@@ -64,6 +64,8 @@ namespace BRADARA.HJSXJ
             // The slot comes from the event's WeekDay, and the count goes under the hour of its
             // DownTime.
             WeekDaysPlus[index].Add(data.DownTime.Hour);
+            // The totals no longer match, so the next table or chart builds them again.
+            WeekDaysPlus[7] = null;
         }
         public void Adds(List<DataUpDown> datas)
         {
@@ -87,8 +89,8 @@ namespace BRADARA.HJSXJ
 
         private void GeneratePlusColumn()
         {
-            // Slot 7 is built only while it is still null, so the totals keep the counts from the
-            // first call, and later Adds don't change it.
+            // Slot 7 is built only while it is still null; Add clears it, so the totals follow
+            // every event added.
             if(WeekDaysPlus[7] == null)
             {
                 WeekDaysPlus[7] = new DataOneDay();

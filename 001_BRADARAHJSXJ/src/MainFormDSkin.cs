@@ -2,10 +2,10 @@
  * Runs a keyword search on a background task and shows its records in one of two views. The search
  * box raises an event; the handler locks the inputs and starts a search that reports progress and
  * adds records to a list. It then returns to the UI thread to unlock the inputs and bind the
- * result. Records are kept in UpDownDatasSources and, only when there are some, also grouped into
- * DayDatasCollection. The two radio buttons pick which child view shows them, both after a search
- * and whenever the choice changes. The header panel's mouse handlers move the window, and its
- * buttons close, minimize, maximize or restore it.
+ * result, or show the search's error. Records are kept in UpDownDatasSources and, only when there
+ * are some, also grouped into DayDatasCollection. The two radio buttons pick which child view shows
+ * them, both after a search and whenever the choice changes. The header panel's mouse handlers
+ * move the window, and its buttons close, minimize, maximize or restore it.
  */
 namespace BRADARA.HJSXJ
 {
@@ -16,6 +16,7 @@ namespace BRADARA.HJSXJ
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using BRADARA.Common;
+    using BRADARA.Common.Class;
     using BRADARA.Common.FormsBase;
     using BRADARA.HJSXJ.Properties;
     using BRADARA.HJSXJ.UserControls;
@@ -245,7 +246,9 @@ namespace BRADARA.HJSXJ
                             this.Invoke(new Action(
                                 ()=>
                                 {
-                                    UpDownDatasSources = t.Result;
+                                    // A failed search leaves nothing to show: its error is
+                                    // reported below, after the views are hidden.
+                                    UpDownDatasSources = t.IsFaulted ? null : t.Result;
 
                                     // DayDatasCollection is built only from a non-empty result. A
                                     // null value therefore means there is nothing to show, which
@@ -264,6 +267,10 @@ namespace BRADARA.HJSXJ
                                         this.analyseControl1.Visible = false;
                                         this.executeControl1.Visible = false;
                                         this.pic_default.Visible = true;
+                                        if (t.IsFaulted)
+                                        {
+                                            ZZMessageBox.Show("搜索失败：" + t.Exception.GetBaseException().Message, ZZMessageBoxIcon.Error, MessageBoxButtons.OK);
+                                        }
                                         return;
                                     }
 

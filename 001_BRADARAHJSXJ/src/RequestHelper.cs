@@ -36,7 +36,7 @@ namespace BRADARA.HJSXJ
                         client.Headers.Add("Cookie",cookie);
                     }
 
-                    using (var sr = new System.IO.StreamReader(client.OpenRead(url)))
+                    using (var sr = new System.IO.StreamReader(client.OpenRead(url), encoding))
                     {
                         return sr.ReadToEnd();
                     }
@@ -64,7 +64,7 @@ namespace BRADARA.HJSXJ
 		                // the failure.
 		                if (e.Error == null)
 		                {
-		                    using (var sr = new System.IO.StreamReader(((OpenReadCompletedEventArgs)e).Result))
+		                    using (var sr = new System.IO.StreamReader(((OpenReadCompletedEventArgs)e).Result, encoding ?? Encoding.Default))
 		                    {
 		                        callback(sr.ReadToEnd());
 		                    }
@@ -86,7 +86,7 @@ namespace BRADARA.HJSXJ
 			    {
 				    // If the upload failed, reading Result throws; the exception is printed and
 				    // the callback is not called.
-				    callback(encoding.GetString(((UploadDataCompletedEventArgs)e).Result));
+				    callback((encoding ?? Encoding.Default).GetString(((UploadDataCompletedEventArgs)e).Result));
 			    }
 			    catch (Exception ex)
 			    {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using BRADARA.Common.FormsAlert;
 using BRADARA.HJSXJ;
 using BRADARA.HJSXJ.UserControls;
 using Xunit;
@@ -96,11 +97,64 @@ namespace BRADARA.Tests
                 Find<PageNavigator>(form, "pageNavigator1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == "2").PerformClick();
                 Assert.Equal(7, grid.Rows.Count);
                 searchFor("手机壳");
+
+                // A reply that is no search result fails the search: its error shows, the default picture comes back and the inputs are free.
+                SearchManager.SEARCH_URL = server.BaseUrl + "/l/?q={0}";
+                string error = null;
+                var closer = new Timer { Interval = 50 };
+                closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.OfType<FrmZZMessageBox>().ToArray()) { error = box.Msg; box.DialogResult = DialogResult.OK; } };
+                closer.Start();
+                search.SearchText = "连衣裙";
+                submit.PerformClick();
+                var end = DateTime.Now.AddSeconds(15);
+                while (!(search.Enabled && error != null) && DateTime.Now < end) Application.DoEvents();
+                closer.Dispose();
+                Assert.StartsWith("搜索失败", error);
+                Assert.True(search.Enabled && Find<PictureBox>(form, "pic_default").Visible && !grid.Visible && !Find<ProgressBar>(form, "progressSearch").Visible);
             }
             finally
             {
                 form.Close();
                 server.Stop();
+            }
+        }
+
+        [Fact]
+        public void H5_a_header_button_shows_its_hover_image_again_when_released_over_it()
+        {
+            using (var form = new MainFormDSkin())
+            {
+                var min = Find<ImageButton>(form, "btnMin");
+                var at = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                foreach (var name in new[] { "OnMouseEnter", "OnMouseDown", "OnMouseUp" })
+                    min.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(min, new object[] { at });
+                Assert.Same(min.BgImageHover, min.Image);
+            }
+        }
+
+        [Fact]
+        public void Requests_decode_the_reply_in_the_given_encoding_or_the_default()
+        {
+            var gbk = System.Text.Encoding.GetEncoding("GBK");
+            var path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(path, gbk.GetBytes("连衣裙"));
+            var server = new MarketServer.MarketServer(MarketServer.MarketServer.FreePort()).Start();
+            var replies = new System.Collections.Concurrent.ConcurrentBag<string>();
+            try
+            {
+                var url = new Uri(path).AbsoluteUri;
+                Assert.Equal("连衣裙", RequestHelper.DoGet(url, gbk));
+                RequestHelper.AsyncDoGet(url, gbk, null, null, replies.Add);
+                RequestHelper.DoPost(server.BaseUrl + "/sug", "q=x", null, null, null, replies.Add);
+                var end = DateTime.Now.AddSeconds(10);
+                while (replies.Count < 2 && DateTime.Now < end) Application.DoEvents();
+                Assert.Contains("连衣裙", replies);
+                Assert.Contains(replies, r => r.StartsWith("{\"result\""));
+            }
+            finally
+            {
+                server.Stop();
+                System.IO.File.Delete(path);
             }
         }
 

@@ -1,8 +1,8 @@
 /*
  * A picture box that acts as a button by swapping its displayed image on mouse enter, mouse leave,
- * press and enable changes. Each state image is kept in a field set through a designer property.
- * Every swap goes through SetImage, which skips null, so a state with no image keeps whatever is
- * already shown.
+ * press, release and enable changes. Each state image is kept in a field set through a designer
+ * property. Every swap goes through SetImage, which skips null, so a state with no image keeps
+ * whatever is already shown.
  */
 using System;
 using System.ComponentModel;
@@ -139,6 +139,13 @@ namespace BRADARA.HJSXJ.UserControls
 		{
 			base.OnMouseDown(mevent);
 			SetImage(_BgImagePressed);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnMouseUp(MouseEventArgs mevent)
+		{
+			base.OnMouseUp(mevent);
+			SetImage(ClientRectangle.Contains(mevent.Location) ? _BgImageHover : _BgImageNormal);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -217,6 +217,7 @@ namespace BRADARA.HJSXJ.UserControls
 			_TextChecked = System.Drawing.SystemColors.ControlLight;
 			_TextUnenable = System.Drawing.SystemColors.GrayText;
 			components = null;
+			InitializeComponent();
 		}
 	}
 }
