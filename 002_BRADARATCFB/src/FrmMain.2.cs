@@ -106,13 +106,14 @@ namespace BRADARA.TCFB
         {
             // Shows the login form modally; a result other than OK gives a warning, but the form's
             // user is still returned, whatever it holds.
-            FrmTaobaoLogin frmTaobaoLogin = new FrmTaobaoLogin(SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL, TaobaoLoginReferer.MyTaobao);
-
-            if (frmTaobaoLogin.ShowDialog() != DialogResult.OK)
+            using (FrmTaobaoLogin frmTaobaoLogin = new FrmTaobaoLogin(SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL, TaobaoLoginReferer.MyTaobao))
             {
-                this.ShowAlertInfo("淘宝地铁账号登录失败\n请重新选择地铁数据账号", BRADARA.Common.MessageLevel.Warning, "警告", null, null);
+                if (frmTaobaoLogin.ShowDialog() != DialogResult.OK)
+                {
+                    this.ShowAlertInfo("淘宝地铁账号登录失败\n请重新选择地铁数据账号", BRADARA.Common.MessageLevel.Warning, "警告", null, null);
+                }
+                return frmTaobaoLogin.LoginTaobaoUser;
             }
-            return frmTaobaoLogin.LoginTaobaoUser;
         }
 
         public bool IsTaobaoSubwayUserLoginExpired(TaobaoUser taobaoUser)

@@ -448,6 +448,7 @@ namespace BRADARA.TCFB
 
             // The dialog's user is assigned whatever the dialog result was.
             taobaoUser = dlg.LoginTaobaoUser;
+            dlg.Dispose();
         }
 
 

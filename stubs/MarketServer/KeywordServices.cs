@@ -2,14 +2,18 @@
  * Stand-in for the marketplace's keyword suggestion service (/sug) and related-search service (/rs)
  * that the keyword program (002, TaobaoSearcher) reads. Both answer from the query word over the
  * catalogue: a title matches when it holds every word of the query.
- *  /sug?q=WORD  -> {"result":[["WORD other", count], ...]}: the query joined with each other word of
- *                 the matching titles, count = titles holding all those words (most first, 10 at most).
- *  /rs?key=WORD -> __jp1(["title", ...)  : the matching titles (30 at most), in the form the
- *                 program's related-search parsing reads (the text up to the first ')' plus ']').
+ *  /sug?q=WORD&callback=CB -> CB({"result":[["WORD other", count], ...]}) (without a callback the bare
+ *                 object): the query joined with each other word of the matching titles, count =
+ *                 titles holding all those words (most first, 10 at most).
+ *  /rs?key=WORD&ie=gbk -> __jp1(["title", ...)  : the matching titles (30 at most), in the form the
+ *                 program's related-search parsing reads (the text up to the first ')' plus ']'); the
+ *                 key is decoded in the encoding ie names (UTF-8 without it).
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
+using System.Web;
 using Newtonsoft.Json;
 
 namespace MarketServer
@@ -20,14 +24,18 @@ namespace MarketServer
         {
             Map("/sug", ctx =>
             {
-                string q = (Params(ctx)["q"] ?? "").Trim();
+                var p = Params(ctx);
+                string q = (p["q"] ?? "").Trim();
                 var result = Suggestions(q).Select(s => new object[] { s.Key, s.Value }).ToList();
                 ctx.Response.ContentType = "application/json; charset=utf-8";
-                return JsonConvert.SerializeObject(new { result });
+                string json = JsonConvert.SerializeObject(new { result });
+                return p["callback"] == null ? json : p["callback"] + "(" + json + ")";
             });
             Map("/rs", ctx =>
             {
-                string key = (Params(ctx)["key"] ?? "").Trim();
+                string raw = ctx.Request.RawUrl;
+                var query = HttpUtility.ParseQueryString(raw.Substring(raw.IndexOf('?') + 1), Encoding.GetEncoding(Params(ctx)["ie"] ?? "utf-8"));
+                string key = (query["key"] ?? "").Trim();
                 return "__jp1([" + string.Join(",", Related(key).Select(t => JsonConvert.SerializeObject(t))) + ")";
             });
         }

@@ -5,9 +5,10 @@
  *   The parameter omit=NAME leaves that cookie out; nick=NAME names the user.
  * - User-info page (/l/, shown as /l/#!/user/index): for a signed-in session, a page whose script holds
  *   `g_user = {...}` with the token the sign-in issued; otherwise a page asking to sign in.
- * - Login user (/v1.2/user/getLoginUser.htm): the session's user info under "result", or no result.
- * - Market-analysis report (/v1.2/report/getMarketAnalysisReport.htm, POST with _tb_token_): for an
- *   issued token, one row a day from reportEnd back to reportStart, computed from the keyword (its count in
+ * - Login user (/v1.2/user/getLoginUser.htm): the session's user info under "result" with the marker
+ *   "loginuser", or no result with "login_prompt".
+ * - Market-analysis report (/v1.2/report/getMarketAnalysisReport.htm, POST with _tb_token_ and the
+ *   word package JSON): for an issued token, one row a day from reportEnd back to reportStart, computed from the keyword (its count in
  *   the catalogue and a hash of it) and the date; without an issued token, no report.
  */
 using System;
@@ -17,7 +18,6 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using Newtonsoft.Json;
@@ -121,11 +121,12 @@ namespace MarketServer
             var s = SessionOf(ctx);
             if (s == null)
             {
-                return "{\"code\":\"601\",\"msg\":\"not signed in\"}";
+                return "{\"code\":\"601\",\"msg\":\"not signed in\",\"type\":\"login_prompt\"}";
             }
             return JsonConvert.SerializeObject(new
             {
                 code = "200",
+                type = "loginuser",
                 result = new { code = "200", nickName = s.Nick, tbsellerType = s.SellerType, operId = s.OperId, custId = s.CustId, outsideNumID = s.OutsideNumId, oldToken = s.OldToken, token = s.Token }
             });
         }
@@ -138,14 +139,15 @@ namespace MarketServer
             {
                 return "{\"code\":\"601\",\"msg\":\"token invalid\"}";
             }
-            // The keyword comes from the posted word package (its word is URL-encoded once more),
-            // else from the query's keyword object.
-            var word = Regex.Match(p["wordPackages"] ?? "", "\"wordStr\":\"([^\"]*)");
-            string keyword = word.Success ? HttpUtility.UrlDecode(word.Groups[1].Value) : null;
-            if (keyword == null && p["keyword"] != null)
+            // The keyword comes from the posted word package (a JSON array, its first entry's wordStr),
+            // else from the query's keyword object; a malformed one gives no keyword.
+            string keyword = null;
+            try
             {
-                try { keyword = (string)Newtonsoft.Json.Linq.JObject.Parse(p["keyword"])["wordStr"]; } catch (JsonException) { }
+                keyword = p["wordPackages"] != null ? (string)Newtonsoft.Json.Linq.JArray.Parse(p["wordPackages"])[0]["wordStr"]
+                    : p["keyword"] != null ? (string)Newtonsoft.Json.Linq.JObject.Parse(p["keyword"])["wordStr"] : null;
             }
+            catch (JsonException) { }
             DateTime start, end;
             if (string.IsNullOrWhiteSpace(keyword)
                 || !DateTime.TryParseExact(p["reportStart"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out start)

@@ -43,7 +43,7 @@ namespace BRADARA.Tests
             // pool threads: without spare threads its answers come late and connections are reset.
             ThreadPool.SetMinThreads(64, 64);
             TaobaoSearcher.TAOBAO_SUG_URL = server.BaseUrl + "/sug?q={0}&code=utf-8&callback=__jsonp_cb_sug_{1}";
-            TaobaoSearcher.TAOBAO_SEARCH_URL = server.BaseUrl + "/rs?key={0}&_ksTS={1}_387&callback=__jp1";
+            TaobaoSearcher.TAOBAO_SEARCH_URL = server.BaseUrl + "/rs?key={0}&_ksTS={1}_387&callback=__jp1&ie=gbk";
             SubwaySearcher.TAOBAO_SUBWAY_LOGIN_URL = server.BaseUrl + "/v1.2/login.htm";
             SubwaySearcher.TAOBAO_SUBWAY_USER_INFO_URL = server.BaseUrl + "/v1.2/user/getLoginUser.htm";
             SubwaySearcher.TAOBAO_SUBWAY_REPORT_MARKET_ANALYSIS_URL = server.BaseUrl + "/v1.2/report/getMarketAnalysisReport.htm?keyword={0}&reportStart={1}&reportEnd={2}";
@@ -167,8 +167,9 @@ namespace BRADARA.Tests
                 Click(button);
                 Assert.Equal(new[] { "请至少在第一个输入框内添加一个一淘关键词。" }, alerts);
 
-                // Each keyword: its suggestions in two areas, and those of each related search in two areas.
-                string[] words = { "连衣裙", "手机壳" };
+                // Each keyword: its suggestions in two areas, and those of each related search in two areas;
+                // a keyword with '&' reaches both services whole.
+                string[] words = { "连衣裙", "手机壳", "碎花&长款" };
                 box.Text = string.Join("\r\n", words);
                 Click(button);
                 Assert.Equal("停止搜索", button.Text);
@@ -298,12 +299,14 @@ namespace BRADARA.Tests
                 HeaderClick(grid, 2);
                 Assert.Equal(averages.OrderBy(a => a), cells(2));
 
-                // Again with the saved user (no login window), cancelled at once.
+                // Again with the saved user (no login window: its token stays), cancelled at once.
+                string token = ProgramData.GetTaobaoUserData().SubwayInfo.Token;
                 Click(button);
                 Click(button);
                 Assert.Equal("正在中断...", button.Text);
                 Pump(() => alerts.Count == 2);
                 Assert.Equal("数据已停止搜索", alerts[1]);
+                Assert.Equal(token, ProgramData.GetTaobaoUserData().SubwayInfo.Token);
                 Assert.Equal("开始地铁查询", button.Text);
                 Assert.True(button.Enabled);
             }

@@ -66,9 +66,9 @@ namespace BRADARA.TCFB.Libs
                     };
                     var responseModel = HttpUtils.DownloadString(request);
                     object result = null;
-                    // The result field is read only when the text lacks "loginuser" or contains
+                    // The result field is read only when the text holds "loginuser" and lacks
                     // "login_prompt"; otherwise result stays null and the callback receives null.
-                    if (!responseModel.ResponseString.Contains("loginuser") || responseModel.ResponseString.Contains("login_prompt"))
+                    if (responseModel.ResponseString.Contains("loginuser") && !responseModel.ResponseString.Contains("login_prompt"))
                     {
                         // A body that is not a JSON object gives null here, which also leaves
                         // result null.
@@ -128,7 +128,7 @@ namespace BRADARA.TCFB.Libs
                     HttpUtility.UrlEncode("{\"wordType\":\"idea\",\"wordStr\":\"" + taobaoKeywordModel.BIDWordStr.Trim() + "\",\"group\":0}"),
                     DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd"),
                     DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd")),
-                    PostString = "_tb_token_=" + taobaoUser.SubwayInfo.Token + "&wordPackages=" + HttpUtility.UrlEncode("[{\"name\":\"day\",\"wordType\":\"idea\",\"wordStr\":\"" + HttpUtility.UrlEncode(taobaoKeywordModel.BIDWordStr.Trim())),
+                    PostString = "_tb_token_=" + taobaoUser.SubwayInfo.Token + "&wordPackages=" + HttpUtility.UrlEncode("[{\"name\":\"day\",\"wordType\":\"idea\",\"wordStr\":\"" + taobaoKeywordModel.BIDWordStr.Trim() + "\"}]"),
                     Referer = "http://subway.simba.taobao.com/",
                     Cookie = taobaoUser.TaobaoCookie
                 };

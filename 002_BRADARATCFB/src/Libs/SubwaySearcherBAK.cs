@@ -96,7 +96,7 @@ namespace BRADARA.TCFB.Libs
                     System.Web.HttpUtility.UrlEncode("{\"query\": \"" + taobaoKeywordModel.BIDWordStr.Trim() + "\"}"),
                     DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd"),
                     DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd")),
-                    PostString = "{\"tag\":\"TAG_GET_ANALYSIS_REPORT\",\"args\":[\"" + taobaoUser.SubwayInfo.Token + "\", \"{\"query\": \"" + System.Web.HttpUtility.UrlEncode("\"}\"],\"path\":\"/report/market/analysis.htm\"}" + System.Web.HttpUtility.UrlEncode(taobaoKeywordModel.BIDWordStr.Trim())),
+                    PostString = "{\"tag\":\"TAG_GET_ANALYSIS_REPORT\",\"args\":[\"" + taobaoUser.SubwayInfo.Token + "\", \"{\\\"query\\\": \\\"" + System.Web.HttpUtility.UrlEncode(taobaoKeywordModel.BIDWordStr.Trim()) + "\\\"}\"],\"path\":\"/report/market/analysis.htm\"}",
                     Referer = "https://subway.simba.taobao.com/index.html?spm=a213v.7662253.a214hra.7",
                     Cookie = taobaoUser.TaobaoCookie
                 };

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Web;
 using BRADARA.Common.Helpers;
 using BRADARA.Common.Libs;
 using BRADARA.Common.Models;
@@ -128,21 +129,23 @@ namespace BRADARA.TCFB.Libs
                 // The keyword is trimmed again because this method is public and can be called
                 // without the Start methods.
                 keyword = keyword.Trim();
-                // The keyword goes into the query unencoded, and the area code only fills the
-                // callback-name suffix.
+                // The keyword goes into the query URL-encoded as UTF-8 (code=utf-8), and the area
+                // code only fills the callback-name suffix.
                 var request = new HttpRequestModel
                 {
                     Encoding = Encoding.UTF8,
-                    Url = string.Format(TAOBAO_SUG_URL, keyword, sugArea.AreaCode),
+                    Url = string.Format(TAOBAO_SUG_URL, HttpUtility.UrlEncode(keyword), sugArea.AreaCode),
                     Referer = "http://sug.search.taobao.com"
                 };
                 // Cancellation is checked once, before the download, and is not observed while the
                 // download runs.
                 cancelToken.ThrowIfCancellationRequested();
                 var response = HttpUtils.DownloadString(request);
-                // If the parsed response is not an object with a result array, the task ends
-                // without calling taskCompleted.
-                var jSource = (JsonConvertExt.DeserializeObject(response.ResponseString.Trim()) as JObject);
+                // The reply is wrapped in the callback the URL names, so the JSON is the text after
+                // the first '(' without the closing ')'. If the parsed response is not an object
+                // with a result array, the task ends without calling taskCompleted.
+                var responseString = response.ResponseString.Trim();
+                var jSource = (JsonConvertExt.DeserializeObject(responseString.Substring(responseString.IndexOf('(') + 1).TrimEnd(';', ')')) as JObject);
                 if (jSource != null && jSource["result"] != null)
                 {
                     var result = jSource["result"] as JArray;
@@ -202,12 +205,13 @@ namespace BRADARA.TCFB.Libs
                 {
                     taskStarted(keyword);
                 }
+                // The keyword is URL-encoded as GBK, the input encoding the URL declares (ie=gbk).
                 // The current time as HHmmss fills _ksTS; at 14:05:09 the parameter becomes
                 // 140509_387.
                 var request = new HttpRequestModel
                 {
                     Encoding = Encoding.UTF8,
-                    Url = string.Format(TAOBAO_SEARCH_URL, keyword.Trim(), DateTime.Now.ToString("HHmmss")),
+                    Url = string.Format(TAOBAO_SEARCH_URL, HttpUtility.UrlEncode(keyword.Trim(), Encoding.GetEncoding("GBK")), DateTime.Now.ToString("HHmmss")),
                     Referer = "http://www.taobao.com"
                 };
                 cancelToken.ThrowIfCancellationRequested();
