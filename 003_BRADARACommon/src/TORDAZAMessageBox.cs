@@ -48,12 +48,10 @@ namespace BRADARA.Common
                 case MessageBoxPicture.OK:
                 case MessageBoxPicture.Warning:
                 case MessageBoxPicture.Error:
-                    // Null is passed here in place of owner, so dialogs from this overload open
-                    // without an owner.
-                    result = Show(null, text, caption, picture, MessageBoxButtons.OK);
+                    result = Show(owner, text, caption, picture, MessageBoxButtons.OK);
                     break;
                 case MessageBoxPicture.Question:
-                    result = Show(null, text, caption, picture, MessageBoxButtons.YesNo);
+                    result = Show(owner, text, caption, picture, MessageBoxButtons.YesNo);
                     break;
             }
             return result;
@@ -79,8 +77,8 @@ namespace BRADARA.Common
             FrmMessageBox messageBox = new FrmMessageBox(text, caption, buttons, icon);
             if (owner != null)
             {
-                // The cast needs a Form; any other IWin32Window throws InvalidCastException.
-                messageBox.Owner = (Form)owner;
+                // A control that is not a Form, such as a user control, gives the form it is on.
+                messageBox.Owner = (owner as Control)?.FindForm();
             }            
             return messageBox.ShowDialog();
         }

@@ -96,6 +96,23 @@ namespace BRADARA.Tests
         }
 
         [Fact]
+        public void C4_CookieCallsEndOnAnEmptyStore()
+        {
+            // No cookie to visit: the host's callback still hears that the visit ended.
+            var browser = new CEFWebBrowser();
+            System.Collections.Generic.IEnumerable<CefSharp.Cookie> got = null;
+            browser.OnGotAllCookies = c => got = c;
+            browser.VisitAllCookies();
+            Assert.NotNull(got);
+            Assert.Empty(got);
+
+            // Writing, deleting and flushing through the library's cookie manager end.
+            var manager = new CookieManager();
+            Assert.Equal(new[] { true, true, true }, new[] { manager.SetCookieAsync(server.BaseUrl, new CefSharp.Cookie()).Wait(5000),
+                manager.DeleteCookiesAsync("", "").Wait(5000), manager.FlushStoreAsync().Wait(5000) });
+        }
+
+        [Fact]
         public void T5_LoginWindowSavesTheSignedInUserWithTheIssuedToken()
         {
             // The parameterless window loads its Url property, which falls back to the login address.

@@ -90,6 +90,13 @@ namespace BRADARA.Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(1, masksWhileOpen);
             Assert.Empty(Application.OpenForms.OfType<frmMask>());
+
+            // A form of that type already open without a modal call stays open; another is shown.
+            var open = new BaseSoftForm();
+            open.Show();
+            WhenOpen(f => f is BaseSoftForm && f.Modal, f => f.DialogResult = DialogResult.Cancel);
+            Assert.Equal(DialogResult.Cancel, FormHandler.ShowDialog<BaseSoftForm>(main));
+            Assert.True(open.Visible);
         }
 
         [Fact]
@@ -122,6 +129,19 @@ namespace BRADARA.Tests
 
             WhenOpen(f => f.Name == "FrmMessageBox", f => Click(f, "btnThird"));
             Assert.Equal(DialogResult.No, TORDAZAMessageBox.Show("继续吗？", "提问", MessageBoxPicture.Question));
+
+            // An owner that is a control on a form, not a form: the boxes open over that form.
+            var main = new Form();
+            var part = new UserControl();
+            main.Controls.Add(part);
+            main.Show();
+            Form zzOwner = null, owner = null;
+            WhenOpen(f => f is FrmZZMessageBox, f => { zzOwner = f.Owner; Click(f, "btnThird"); });
+            Assert.Equal(DialogResult.OK, ZZMessageBox.Show(part, "已保存", "提示", MessageBoxButtons.OK));
+            WhenOpen(f => f.Name == "FrmMessageBox", f => { owner = f.Owner; Click(f, "btnThird"); });
+            Assert.Equal(DialogResult.OK, TORDAZAMessageBox.Show(part, "已保存", "提示", MessageBoxButtons.OK));
+            Assert.Same(main, zzOwner);
+            Assert.Same(main, owner);
         }
 
         class Row

@@ -18,7 +18,7 @@ namespace BRADARA.Common.CEFExt
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Task<bool> DeleteCookiesAsync(string url, string name)
         {
-            return new Task<bool>(() =>
+            return Task.Run(() =>
             {
                 return false;
             });
@@ -27,7 +27,7 @@ namespace BRADARA.Common.CEFExt
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Task<bool> FlushStoreAsync()
         {
-            return new Task<bool>(() =>
+            return Task.Run(() =>
             {
                 return false;
             });
@@ -36,7 +36,7 @@ namespace BRADARA.Common.CEFExt
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Task<bool> SetCookieAsync(string url, Cookie cookie)
         {
-            return new Task<bool>(() =>
+            return Task.Run(() =>
             {
                 return false;
             });

@@ -3,7 +3,8 @@
  * instead of blocking. Visit adds each cookie to the list. On the last one it sets
  * HasGotAllCookies, caches the Cookie header text in StringCookies and calls OnGotAllCookies with
  * the list. The callback can be passed to the constructor or set later, but it is only called if
- * it is in place before the last cookie is visited.
+ * it is in place before the last cookie is visited. A visit with no cookie ends the same way, with
+ * an empty list, when the cookie manager disposes the visitor.
  */
 using CefSharp;
 using System;
@@ -13,7 +14,7 @@ using System.Text;
 
 namespace BRADARA.Common.CEFExt
 {
-    public class CookieVisitorAsync : ICookieVisitor
+    public class CookieVisitorAsync : ICookieVisitor, IDisposable
     {
         public List<Cookie> Cookies;
         /// <summary>
@@ -59,6 +60,7 @@ namespace BRADARA.Common.CEFExt
         }
 
         private bool hasGotAllCookies = false;
+        private bool visited = false;
         public bool HasGotAllCookies
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,6 +79,7 @@ namespace BRADARA.Common.CEFExt
                 this.Cookies.Clear();
             }
             this.Cookies.Add(cookie);
+            this.visited = true;
             lock (syncObj)
             {
                 // Recomputed on every cookie, so it is true only from the last cookie of a visit
@@ -96,6 +99,28 @@ namespace BRADARA.Common.CEFExt
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// The cookie manager disposes the visitor when a visit ends, also when there was no cookie
+        /// to visit and Visit never ran; such a visit ends here with an empty list.
+        /// </summary>
+        public void Dispose()
+        {
+            lock (syncObj)
+            {
+                if (!this.visited)
+                {
+                    this.Cookies.Clear();
+                    this.HasGotAllCookies = true;
+                    this.StringCookies = GetStringCookies();
+                    if (this.OnGotAllCookies != null)
+                    {
+                        this.OnGotAllCookies(this.Cookies);
+                    }
+                }
+                this.visited = false;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

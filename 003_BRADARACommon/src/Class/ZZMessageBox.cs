@@ -45,13 +45,11 @@ namespace BRADARA.Common.Class
                 case ZZMessageBoxIcon.OK:
                 case ZZMessageBoxIcon.Warning:
                 case ZZMessageBoxIcon.Error:
-                    // Null is forwarded in place of owner, so the owner argument of this overload
-                    // has no effect.
-                    result = Show(null, text, caption, icon, MessageBoxButtons.OK);
+                    result = Show(owner, text, caption, icon, MessageBoxButtons.OK);
                     break;
                 case ZZMessageBoxIcon.Question:
                     // Question is the one icon that gets Yes and No buttons.
-                    result = Show(null, text, caption, icon, MessageBoxButtons.YesNo);
+                    result = Show(owner, text, caption, icon, MessageBoxButtons.YesNo);
                     break;
             }
             return result;
@@ -78,8 +76,8 @@ namespace BRADARA.Common.Class
             FrmZZMessageBox messageBox = new FrmZZMessageBox(text, caption, buttons, icon);
             if (owner != null)
             {
-                // Owner must be a Form at run time or the cast throws InvalidCastException.
-                messageBox.Owner = (Form)owner;
+                // A control that is not a Form, such as a user control, gives the form it is on.
+                messageBox.Owner = (owner as Control)?.FindForm();
             }
             // Blocks until the form closes.
             return messageBox.ShowDialog();

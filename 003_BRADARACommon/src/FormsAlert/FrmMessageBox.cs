@@ -176,8 +176,9 @@ namespace BRADARA.Common.FormsAlert
             if (isFocus)
             {
                 // Setting AcceptButton makes Enter click this button; each case in SetButtons
-                // passes isFocus for exactly one button.
-                button.Focus();
+                // passes isFocus for exactly one button. The form is not shown yet, so the button
+                // becomes the active control, which takes the focus when the form shows.
+                this.ActiveControl = button;
                 this.AcceptButton = button;
             }
 

@@ -206,7 +206,7 @@ namespace BRADARA.Common.FormsAlert
             if (isFocus)
             {
                 //焦点
-                button.Focus();
+                ActiveControl = button;
                 AcceptButton = button;
             }
             button.Visible = true;

@@ -46,6 +46,7 @@ namespace BRADARA.Common.FormsBase
             frmAlertInfo.Owner = this;
             // Blocks until the alert closes, and this window takes no input meanwhile.
             frmAlertInfo.ShowDialog(this);
+            frmAlertInfo.Dispose();
         }
 
         /// <summary> 

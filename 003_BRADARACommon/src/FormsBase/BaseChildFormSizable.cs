@@ -48,6 +48,7 @@ namespace BRADARA.Common.FormsBase
             // The call returns only after the alert is closed, so code after ShowAlertInfo runs
             // once the user has answered.
             frmAlertInfo.ShowDialog(this);
+            frmAlertInfo.Dispose();
         }
 
         /// <summary> 

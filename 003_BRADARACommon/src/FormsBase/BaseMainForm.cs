@@ -50,6 +50,7 @@ namespace BRADARA.Common.FormsBase
             // ShowDialog blocks the caller until the alert closes, so code after ShowAlertInfo
             // runs only afterwards.
             frmAlertInfo.ShowDialog(this);
+            frmAlertInfo.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -64,6 +64,7 @@ namespace BRADARA.Common.FormsBase
             frm.ShowInTaskbar = true;
             // ShowDialog blocks here until the alert closes.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         #region Method

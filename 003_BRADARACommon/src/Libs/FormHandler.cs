@@ -100,7 +100,8 @@ namespace BRADARA.Common.Libs
             frmMask.Width = mainForm.Width;
             frmMask.Height = mainForm.Height;
             frmMask.Owner = mainForm;
-            T frm = FindFormOrCreate<T>(null, null, args);
+            // A T that is already visible cannot be shown modally, so only a hidden one is reused.
+            T frm = FindFormOrCreate<T>(f => !f.Visible, null, args);
             if (frmMask != null)
             {
                 // The mask owns the dialog, and mainForm owns the mask, which has the same
