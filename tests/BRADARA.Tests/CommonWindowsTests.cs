@@ -150,6 +150,37 @@ namespace BRADARA.Tests
             Assert.Equal("3", row[1].Text);
             Assert.Equal(new[] { 100, 200 }, new[] { row[0].Width, row[1].Width });
             Assert.Same(headFont, grid.DefaultHeadCellStyle.Font);
+
+            var list = new NotifyingRows { new Row { Word = "裙", Count = 1 } };
+            grid.DataSource = list;
+            grid.DataBinding();
+            grid.DataBinding();
+            list[0].Count = 5;
+            list.Changed(0, "Count");
+            Assert.Equal("5", ((TordazaGridViewRow)grid.Items[1])[1].Text);
+            list.Append(new Row { Word = "裤", Count = 2 });
+            Assert.Equal(3, grid.Items.Count);
+
+            var table = new System.Data.DataTable();
+            foreach (string name in new[] { "Word", "Count", "Extra" }) table.Columns.Add(name);
+            table.Rows.Add("帽", "7", "x");
+            grid.DataSource = table;
+            grid.DataBinding();
+            Assert.Equal("7", ((TordazaGridViewRow)grid.Items[1])[1].Text);
+            list.Append(new Row { Word = "鞋", Count = 3 });
+            Assert.Equal(2, grid.Items.Count);
+
+            var rate = new TordazaGridViewColumnWidth { RateWidth = "*" };
+            Assert.Throws<FormatException>(() => rate.RateWidth = "*1abc");
+            Assert.Equal(1, rate.Rate);
+        }
+
+        class NotifyingRows : List<Row>, INotifyBindingData
+        {
+            public event ListItemPropertyChangedHandle OnListItemPropertyChanged;
+            public event ListItemAddHandle OnListItemAdd;
+            public void Changed(int index, string name) { OnListItemPropertyChanged?.Invoke(index, this[index], name); }
+            public void Append(Row row) { Add(row); OnListItemAdd?.Invoke(row); }
         }
 
         [Fact]
@@ -173,6 +204,33 @@ namespace BRADARA.Tests
             Assert.Equal(ButtonStateType.Running, button.ButtonStateType);
             button.ButtonStateType = ButtonStateType.Complete;
             Assert.Same(button, finishedBy);
+        }
+
+        [Fact]
+        public void SwitchToggleAndLine_ShowTheirState()
+        {
+            var form = new Form();
+            var host = new DSkin.Controls.DSkinPanel();
+            var toggle = new DuiToggleButton { Width = 10, Height = 10, CheckedColor = System.Drawing.Color.Red };
+            host.DUIControls.Add(toggle);
+            var line = new DskinLineExt { Width = 100, Height = 20 };
+            int paints = 0;
+            line.Paint += (s, e) => paints++;
+            var on = new System.Drawing.Bitmap(20, 10);
+            var off = new System.Drawing.Bitmap(20, 10);
+            var switchExt = new DSkinSwitchExt { SwitchON = on, SwitchOff = off };
+            form.Controls.AddRange(new Control[] { host, line, switchExt });
+            form.Show();
+            Pump();
+
+            Assert.Same(off, switchExt.BackgroundImage);
+            toggle.IsChecked = true;
+            typeof(DuiToggleButton).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toggle, new object[] { EventArgs.Empty });
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((System.Drawing.Bitmap)toggle.BackgroundImage).GetPixel(5, 5).ToArgb());
+            paints = 0;
+            line.LineWidth = 5;
+            Pump();
+            Assert.True(paints > 0);
         }
 
         [Fact]

@@ -37,14 +37,15 @@ namespace BRADARA.Common.DSkinExt
         private void DSkinButtonExt_MouseEnter(object sender, EventArgs e)
         {
             // An empty HoverForeColor, which is the default, turns off the whole swap, including
-            // the image, so setting only HoverImage leaves Image unchanged here.
+            // the image, so setting only HoverImage leaves Image unchanged here. Without a
+            // HoverImage the normal image stays while hovered.
             if (!HoverForeColor.IsEmpty)
             {
                 normalForeColor = this.ForeColor;
                 this.ForeColor = this.HoverForeColor;
 
                 normalImage = this.Image;
-                this.Image = this.HoverImage;
+                this.Image = this.HoverImage ?? this.Image;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

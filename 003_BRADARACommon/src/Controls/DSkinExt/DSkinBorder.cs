@@ -44,7 +44,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             this.DrawRadiusRectangle(e.Graphics, new Rectangle(this.Padding.Left, this.Padding.Top, this.Width - this.Padding.Left - this.Padding.Right, this.Height - this.Padding.Top - this.Padding.Bottom), this.Radius, this.BorderWidth, this.BorderColor);
             // The clip uses the whole control, not the padded rectangle, and is rebuilt from the
             // current size on each paint.
-            this.SetRegion(new Rectangle(0, 0, this.Width, this.Height), this.Radius, this.BorderWidth);//偷空部分
+            this.SetRegion(new Rectangle(0, 0, this.Width, this.Height), this.Radius, this.BorderWidth).Dispose();//偷空部分
 
         }
         /// <summary>
@@ -100,7 +100,9 @@ namespace BRADARA.Common.Controls.DSkinExt
             gp.AddBezier(new Point(rect.X + radius.Bottom * k, rect.Y + rect.Height - borderWidth.Bottom), new Point(rect.X, rect.Y + rect.Height - borderWidth.Bottom), new Point(rect.X, rect.Y + rect.Height - borderWidth.Bottom), new Point(rect.X, rect.Y + rect.Height - radius.Bottom * k - borderWidth.Bottom));
 
             // Pixels and mouse hits outside the path no longer belong to the control.
+            Region old = this.Region;
             this.Region = new Region(gp);
+            if (old != null) old.Dispose();
             return gp;
 
         }

@@ -403,7 +403,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 y = 0.0f;
             // The text is drawn with alpha 254 and ForeColor's red, green and blue, whatever alpha
             // ForeColor itself has.
-            e.Graphics.DrawString(this.Text, this.Font, (Brush)new SolidBrush(Color.FromArgb(254, (int)this.ForeColor.R, (int)this.ForeColor.G, (int)this.ForeColor.B)), new PointF(x, y));
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(254, (int)this.ForeColor.R, (int)this.ForeColor.G, (int)this.ForeColor.B))) e.Graphics.DrawString(this.Text, this.Font, brush, new PointF(x, y));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseEnter(EventArgs e)

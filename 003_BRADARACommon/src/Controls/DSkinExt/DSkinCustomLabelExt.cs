@@ -102,6 +102,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             // A fully opaque colour is drawn at alpha 254; any other alpha is kept as it is.
             if (this.ForeColor.A == 255)
             {
+                brush.Dispose();
                 brush = new SolidBrush(Color.FromArgb(254, (int)this.ForeColor.R, (int)this.ForeColor.G, (int)this.ForeColor.B));
             }
             Point point = new Point((int)this.TextInnerPadding.Width, (int)this.TextInnerPadding.Height);
@@ -140,6 +141,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 this.Height = (int)Math.Ceiling(textSize.Height);
                 e.Graphics.DrawString(this.Text, this.Font, (Brush)brush, (float)point.X, (float)(point.Y + 2 + (this.Height - textSize.Height) / 2.0f));
             }
+            brush.Dispose();
         }
     }
 

@@ -102,20 +102,21 @@ namespace BRADARA.Common.Controls.DSkinExt
             // change is taken into account.
             this.ResetPoints();
             base.OnLayeredPaint(e);
-            e.Graphics.FillPolygon((Brush)new SolidBrush(this.ForeColor), this.PointFs);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor)) e.Graphics.FillPolygon(brush, this.PointFs);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChangeProperty(string property)
         {
             // The LineWidth case has no action of its own; every property change ends in the same
-            // recalculation.
+            // recalculation and a repaint.
             switch (property)
             {
                 case nameof(LineWidth):
                     break;
             }
             this.ResetPoints();
+            this.Invalidate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

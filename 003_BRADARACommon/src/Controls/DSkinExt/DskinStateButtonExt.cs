@@ -244,6 +244,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 				//静态绘画
 				if (BackGround != null) e.Graphics.DrawImage(BackGround, new Point(0, 0));
 			}
+			// Only the bitmap kept as the Running cache outlives the paint.
+			if (BackGround != BackgroundCacheImage) BackGround.Dispose();
 		}
 
 		/// <summary>
@@ -320,34 +322,34 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			//线条的粗细
 			if (LineWidth < 1) LineWidth = 1;
-			// Both pens start in ForeColor and are replaced for Complete, Running and Error; any
+			// Both pens start in ForeColor and are recoloured for Complete, Running and Error; any
 			// other state keeps ForeColor.
 			Pen Line = new Pen(ForeColor, LineWidth),
 				Brush = new Pen(ForeColor, LineWidth);
 			//设置边框颜色
 			if (this.ButtonStateType == ButtonStateType.Complete)
 			{
-				Line = new Pen(CompleteColor, LineWidth);
-				Brush = new Pen(CompleteColor, LineWidth);
+				Line.Color = CompleteColor;
+				Brush.Color = CompleteColor;
 				//完成状态
 			}
 			else if (this.ButtonStateType == ButtonStateType.Running)
 			{
 				//运行状态
-				Line = new Pen(CompleteColor, LineWidth);
-				Brush = new Pen(CompleteColor, LineWidth);
+				Line.Color = CompleteColor;
+				Brush.Color = CompleteColor;
 			}
 			else if (this.ButtonStateType == ButtonStateType.Error)
 			{
 				//出错状态
-				Line = new Pen(ErrorColor, LineWidth);
-				Brush = new Pen(ErrorColor, LineWidth);
+				Line.Color = ErrorColor;
+				Brush.Color = ErrorColor;
 			}
 
 			//设置绘图平滑处理
 			Painter.SmoothingMode = SmoothingMode.AntiAlias;
 
-			Painter.FillEllipse(new SolidBrush(BackColor), Padding.Left, Padding.Top, Diameter, Diameter);
+			using (SolidBrush Back = new SolidBrush(BackColor)) Painter.FillEllipse(Back, Padding.Left, Padding.Top, Diameter, Diameter);
 
 			if (this.ButtonStateType != ButtonStateType.Running) //运行状态不需要大圆
 			{
@@ -366,6 +368,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 			//程序圆心坐标
 			sourcePoint = new PointF(Diameter / 2 + LineWidth, Diameter / 2 + LineWidth);
 
+			Line.Dispose();
+			Brush.Dispose();
 			Painter.Dispose();
 			return Icon;
 		}
@@ -405,6 +409,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 			//绘制线条
 			G.DrawArc(Pen, Rect, angle, 200);
 			//释放资源
+			Pen.Dispose();
+			Brush.Dispose();
 			G.Dispose();
 			return Btmp;
 		}

@@ -29,8 +29,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			InitializeComponent();
 
-			// Only the Checked setter reapplies the images, so images assigned after construction
-			// show only once Checked changes.
+			// Images assigned after construction are shown by their own setters.
 			this.BackgroundImage = this._Checked ? this.SwitchON : this.SwitchOff;
 		}
 
@@ -49,15 +48,17 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 		#region 属性
 
+		private Image _SwitchON;
 		/// <summary>
 		/// 开方向，on
 		/// </summary>
-		public Image SwitchON { get; set; }
+		public Image SwitchON { get { return this._SwitchON; } set { this._SwitchON = value; if (this._Checked) this.BackgroundImage = value; } }
 
+		private Image _SwitchOff;
 		/// <summary>
 		/// 关方向，off
 		/// </summary>
-		public Image SwitchOff { get; set; }
+		public Image SwitchOff { get { return this._SwitchOff; } set { this._SwitchOff = value; if (!this._Checked) this.BackgroundImage = value; } }
 
 		private bool _Checked;
 		/// <summary>

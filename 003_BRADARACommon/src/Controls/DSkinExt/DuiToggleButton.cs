@@ -205,7 +205,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 			{
 				this.HoverCahce = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 				this.PressedCache = DuiGrayImageHelper.CreatePolygon(this.PressedColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
-				this.NormalCache = DuiGrayImageHelper.CreatePolygon(this.NormalColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
+				this.NormalCache = DuiGrayImageHelper.CreatePolygon((!this.IsChecked) ? this.NormalColor : this.CheckedColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 				isCache = false;
 				return;
 			}

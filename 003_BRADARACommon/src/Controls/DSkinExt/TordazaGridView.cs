@@ -50,6 +50,11 @@ namespace BRADARA.Common.Controls.DSkinExt
         private TordazaGridViewHeadCellStyle _DefaultHeadCellStyle;
         private TordazaGridViewCellStyle _DefaultCellStyle;
 
+        /// <summary>
+        /// The notifying list the grid is subscribed to, released when DataBinding runs again.
+        /// </summary>
+        private INotifyBindingData _NotifySource;
+
         #endregion
 
         #region 构造
@@ -560,6 +565,12 @@ namespace BRADARA.Common.Controls.DSkinExt
             // Laying out after the clear resets the list before the header is built, so the header
             // and rows start from an empty layout.
             this.LayoutContent();
+            if (_NotifySource != null)
+            {
+                _NotifySource.OnListItemPropertyChanged -= TordazaGridView_OnListItemPropertyChanged;
+                _NotifySource.OnListItemAdd -= TordazaGridView_OnListItemAdd;
+            }
+            _NotifySource = dgv_Soure2 as INotifyBindingData;
             if (dgv_Soure != null)
             {
                 this.CreateHeadRow();
@@ -568,9 +579,9 @@ namespace BRADARA.Common.Controls.DSkinExt
                 {
                     TordazaGridViewRow viewRow = this.NewRow();
                     viewRow.OnSelectedChanged += viewRow_OnSelectedChanged;
-                    // Cells are filled by column position, not by name, so the table needs no more
-                    // columns than Columns has cells.
-                    for (int i = 0; i < dgv_Soure.Columns.Count; i++)
+                    // Cells are filled by column position, not by name; table columns beyond the
+                    // row's cells are left out.
+                    for (int i = 0; i < dgv_Soure.Columns.Count && i < viewRow.Count; i++)
                     {
                         viewRow[i].SetValue(drv[i].ToString());
                     }
@@ -582,7 +593,8 @@ namespace BRADARA.Common.Controls.DSkinExt
             else if (dgv_Soure2 != null)
             {
                 // For lists that report changes, the grid subscribes to item additions and
-                // property changes. The subscription is made before the rows are built.
+                // property changes. The subscription is made before the rows are built, and the
+                // previous list's subscription was released above.
                 if (dgv_Soure2 is INotifyBindingData)
                 {
                     (dgv_Soure2 as INotifyBindingData).OnListItemPropertyChanged += TordazaGridView_OnListItemPropertyChanged;
@@ -610,9 +622,9 @@ namespace BRADARA.Common.Controls.DSkinExt
 
         void TordazaGridView_OnListItemPropertyChanged(int index, object item, string propertyName)
         {
-            // The index from the list is used directly as a position in Items. When the header row
-            // is shown, it takes Items[0], so this only lines up with list positions when there is
-            // no header.
+            // The list index becomes a position in Items. When the header row is shown, it takes
+            // Items[0], so the rows start one further on.
+            if (ShowHead) index++;
             if (index >= 0 && index < this.Items.Count)
             {
                 TordazaGridViewRow row = this.Items[index] as TordazaGridViewRow;
@@ -1273,7 +1285,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             {
                 // A null or empty value skips the check. Any other string must match the pattern,
                 // or a FormatException is thrown and the old value is kept.
-                if (!string.IsNullOrEmpty(value) && !System.Text.RegularExpressions.Regex.IsMatch(value, @"^\*[1-9]|[1-9]\d$"))
+                if (!string.IsNullOrEmpty(value) && !System.Text.RegularExpressions.Regex.IsMatch(value, @"^\*([1-9]|[1-9]\d)?$"))
                 {
                     throw new FormatException("格式错误，类似*1、*3");
                 }
