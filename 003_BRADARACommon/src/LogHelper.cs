@@ -71,15 +71,18 @@ namespace BRADARA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Write(string logFile, string msg)
         {
-            StreamWriter sw = System.IO.File.AppendText(Path.Combine(this.LogPath, this.LogFielPrefix + logFile + "_" + DateTime.Now.ToString("yyyy_MM_dd") + ".txt"));
-            try
+            lock (syncObj)
             {
-                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss : ") + msg);
-            }
-            finally
-            {
-                if (sw != null)
-                    ((IDisposable)sw).Dispose();
+                StreamWriter sw = System.IO.File.AppendText(Path.Combine(this.LogPath, this.LogFielPrefix + logFile + "_" + DateTime.Now.ToString("yyyy_MM_dd") + ".txt"));
+                try
+                {
+                    sw.WriteLine(DateTime.Now.ToString("HH:mm:ss : ") + msg);
+                }
+                finally
+                {
+                    if (sw != null)
+                        ((IDisposable)sw).Dispose();
+                }
             }
 
         }

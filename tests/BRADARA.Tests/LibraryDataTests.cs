@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using BRADARA.Common;
 using BRADARA.Common.Libs;
@@ -27,6 +28,12 @@ namespace BRADARA.Tests
             public bool Ok { get; set; }
         }
 
+        public class Stock
+        {
+            public int? Count { get; set; }
+            public bool? Ok { get; set; }
+        }
+
         private static readonly List<Row> Rows = new List<Row>
         {
             new Row { Name = "甲", Count = 3, Price = 1.5, Ok = true },
@@ -48,6 +55,25 @@ namespace BRADARA.Tests
             string xls = Temp(".xls");
             NPOIHelper.Export(DataConvert.ListToDataTable(Rows, null), xls);
             Assert.Equal(Json(Rows), Json(DataConvert.DataTableToList<Row>(NPOIHelper.Import(xls))));
+
+            // An empty nullable cell; 65535 rows under the two Both header rows of an .xls.
+            Assert.True(NPOIExcelHelper.ExportExcel(out string nullError, new List<Stock> { new Stock { Count = 1 } }, xls), nullError);
+            var many = new DataTable();
+            many.Columns.Add("Name");
+            for (int i = 0; i < 65535; i++) many.Rows.Add("n");
+            Assert.True(NPOIExcelHelper.ExportExcel<Row>(out string manyError, many, xls, HeaderDisplayMode.Both), manyError);
+
+            // Header on row 1 with a gap at column 1, then an empty second sheet.
+            var book = new HSSFWorkbook();
+            IRow head = book.CreateSheet().CreateRow(1), data = book.GetSheetAt(0).CreateRow(2);
+            head.CreateCell(0).SetCellValue("A");
+            head.CreateCell(2).SetCellValue("C");
+            for (int j = 0; j < 3; j++) data.CreateCell(j).SetCellValue("v" + j);
+            book.CreateSheet("Empty");
+            using (FileStream fs = File.Create(xls)) book.Write(fs);
+            Assert.Equal("v2", NPOIExcelHelper.ImportExcel(xls, null, true).Rows[0]["C"]);
+            Assert.Equal("v2", NPOIHelper.Import(xls).Rows[0]["C"]);
+            Assert.Empty(NPOIExcelHelper.ImportExcel(xls, "Empty", true).Rows);
         }
 
         [Fact]
@@ -98,6 +124,9 @@ namespace BRADARA.Tests
             Assert.Equal(Json(user), Json(XmlUtils.LoadFromXml(file, typeof(TaobaoUser))));
             Assert.Equal(Json(user), Json(XmlUtils.DeSerialize<TaobaoUser>(File.ReadAllText(file))));
             Assert.Equal("42", XmlUtils.GetXmlValue(File.ReadAllText(file), "CustId"));
+            XmlUtils.SerializeObj(new List<int> { 1 }, file);
+            Assert.Null(XmlUtils.DeSerializeObj<List<string>>(file));
+            Assert.Throws<SerializationException>(() => XmlUtils.SerializeObj(new Row(), file));
 
             string stored = ProgramData.TaobaoUserDataPath;
             byte[] before = File.Exists(stored) ? File.ReadAllBytes(stored) : null;
@@ -135,6 +164,8 @@ namespace BRADARA.Tests
             Row read = DataConvert.DataTableToList<Row>(loose).Single();
             Assert.Equal((string)null, read.Name);
             Assert.Equal(0, read.Count);
+            var stocks = new List<Stock> { new Stock { Count = 7 } };
+            Assert.Equal(Json(stocks), Json(DataConvert.DataTableToList<Stock>(DataConvert.ListToDataTable(stocks, null))));
         }
 
         [Fact]

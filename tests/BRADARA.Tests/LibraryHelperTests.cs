@@ -115,9 +115,11 @@ namespace BRADARA.Tests
             string id = Guid.NewGuid().ToString("N");
             LogHelper.Loger.Trace("trace " + id);
             LogHelper.Loger.Write(new InvalidOperationException("boom " + id));
+            System.Threading.Tasks.Parallel.For(0, 200, i => LogHelper.Loger.Trace("parallel " + id));
             string day = DateTime.Now.ToString("yyyy_MM_dd");
             string log = Path.Combine(Config.ConfigFolder, "Log");
             Assert.Contains("trace " + id, File.ReadAllText(Path.Combine(log, "Trace_" + day + ".txt")));
+            Assert.Equal(200, File.ReadAllLines(Path.Combine(log, "Trace_" + day + ".txt")).Count(l => l.EndsWith("parallel " + id)));
             Assert.Contains("boom " + id, File.ReadAllText(Path.Combine(log, "Error_" + day + ".txt")));
         }
 

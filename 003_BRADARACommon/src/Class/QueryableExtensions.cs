@@ -93,7 +93,7 @@ namespace BRADARA.Common.Class
             /// As a static field of a generic class there is one dictionary per T, so the key is
             /// only the property name, and the same name on two element types never collides.
             /// </summary>
-            private static Dictionary<string, LambdaExpression> cache;                           //表达式目录树缓存，提高动态运行速度
+            private static System.Collections.Concurrent.ConcurrentDictionary<string, LambdaExpression> cache;                           //表达式目录树缓存，提高动态运行速度
 
             /// <summary>
             /// 属性动态排序
@@ -143,7 +143,7 @@ namespace BRADARA.Common.Class
             [MethodImpl(MethodImplOptions.NoInlining)]
             static QueryableHelper()
             {
-                cache = new Dictionary<string, LambdaExpression>();
+                cache = new System.Collections.Concurrent.ConcurrentDictionary<string, LambdaExpression>();
             }
         }
     }

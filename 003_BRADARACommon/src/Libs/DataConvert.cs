@@ -54,7 +54,7 @@ namespace BRADARA.Common.Libs
                     {
                         // The empty catch drops any value ChangeType cannot convert, such as the
                         // text "abc" into an int property. That property keeps its default.
-                        object propertyValue = System.Convert.ChangeType(row[pi.Name], pi.PropertyType);
+                        object propertyValue = System.Convert.ChangeType(row[pi.Name], Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                         pi.SetValue(model, propertyValue, null);
                     }
                     catch (Exception)
@@ -95,7 +95,7 @@ namespace BRADARA.Common.Libs
                     // gives one column, Name, and Exclude gives Id and Age.
                     if (fieldHandleType == FieldHandleType.Include && fieldNames.Contains(pi.Name) || fieldHandleType == FieldHandleType.Exclude && !fieldNames.Contains(pi.Name))
                     {
-                        dt.Columns.Add(pi.Name, pi.PropertyType);
+                        dt.Columns.Add(pi.Name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace BRADARA.Common.Libs
             {
                 foreach (PropertyInfo pi in propertyInfos)
                 {
-                    dt.Columns.Add(pi.Name, pi.PropertyType);
+                    dt.Columns.Add(pi.Name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                 }
             }
 

@@ -63,7 +63,7 @@ namespace BRADARA.Common.Libs
                 string[] SubkeyNames = Key.GetSubKeyNames();
                 foreach (string s in SubkeyNames)
                 {
-                    Key = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + s, true);
+                    Key = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + s);
                     string DisplayName = Key.GetValue("DisplayName", "").ToString();
                     // Matching is a case-sensitive substring test, so a short name can hit the
                     // first of several entries. An entry that matches but has an empty

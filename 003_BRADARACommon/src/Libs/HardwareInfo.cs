@@ -127,7 +127,7 @@ namespace BRADARA.Common.Libs
         public static string GetNetPhysicalAddress()
         {
             // 网卡注册表位置 
-            string cnetCfg = "SYSTEM//CurrentControlSet//Control//Class//{4D36E972-E325-11CE-BFC1-08002BE10318}//";
+            string cnetCfg = @"SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002BE10318}\";
             // 物理地址 
             string physicalAddress = string.Empty;
             try
@@ -140,8 +140,8 @@ namespace BRADARA.Common.Libs
                     // 过滤掉非以太网卡和物理地址为空的网卡 
                     if (adapter.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet && adapter.GetPhysicalAddress().ToString().Length != 0)
                     {
-                        // 以太网卡位置为 SYSTEM//CurrentControlSet//Control//Class//{4D36E972-E325-11CE-BFC1-08002BE10318}//ID,其中ID为这块卡的ID 
-                        string regPath = cnetCfg + adapter.Id + @"\\";
+                        // 以太网卡位置为 SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002BE10318}\ID,其中ID为这块卡的ID 
+                        string regPath = cnetCfg + adapter.Id;
                         // 获取以太网卡的配置 
                         RegistryKey rk = Registry.LocalMachine.OpenSubKey(regPath, false);
                         // Adapters with no registry key under the built path are skipped without

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
@@ -31,6 +34,7 @@ namespace BRADARA.Common.Libs
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
             finally
             {
@@ -55,6 +59,7 @@ namespace BRADARA.Common.Libs
             {
                 fileStream = new FileStream(path, FileMode.Open);
                 BinaryFormatter deserializer = new BinaryFormatter();
+                deserializer.Binder = new TypeBinder(typeof(T));
                 resObj = deserializer.Deserialize(fileStream);
             }
             catch (Exception e)
@@ -67,6 +72,38 @@ namespace BRADARA.Common.Libs
                     fileStream.Close();
             }
             return (T)resObj;
+        }
+
+        /// <summary>
+        /// Binds only T and the types that T's serialized fields, element types and type arguments
+        /// name, so a file holding any other type is refused before an object of it is built.
+        /// </summary>
+        private sealed class TypeBinder : SerializationBinder
+        {
+            private readonly Type root;
+
+            public TypeBinder(Type root) { this.root = root; }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !Reaches(root, type, new HashSet<Type>()))
+                    throw new SerializationException("Type not expected: " + typeName);
+                return type;
+            }
+
+            private static bool Reaches(Type from, Type type, HashSet<Type> seen)
+            {
+                if (from == type) return true;
+                if (!seen.Add(from) || from.IsPrimitive) return false;
+                if (from.HasElementType) return Reaches(from.GetElementType(), type, seen);
+                foreach (Type arg in from.GetGenericArguments())
+                    if (Reaches(arg, type, seen)) return true;
+                for (Type t = from; t != null; t = t.BaseType)
+                    foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!field.IsNotSerialized && Reaches(field.FieldType, type, seen)) return true;
+                return false;
+            }
         }
 
         private static XmlReaderSettings CreateSafeReaderSettings()

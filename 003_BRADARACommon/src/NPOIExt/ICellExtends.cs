@@ -24,7 +24,7 @@ namespace BRADARA.Common.NPOIExt
             if (null == type)
                 type = value.GetType();
 
-            if (type == typeof(bool))
+            if (type == typeof(bool) && value is bool)
             {
                 cell.SetCellValue((bool)value);
             }

@@ -129,8 +129,8 @@ namespace BRADARA.Common.NPOIExt
 
             //数据从第0行开始,表头则起始为-1
             int rowIndex = 0;
-            // This caps the data rows on Sheet1 for the .xls format only; rows past it go to
-            // Sheet2 below, and .xlsx has no cap here.
+            // This caps the data rows on Sheet1 for the .xls format only (one less under the two
+            // Both header rows); rows past it go to Sheet2 below, and .xlsx has no cap here.
             int sheetMaxRow = 65535;
             int columnCount = dt.Columns.Count;
 
@@ -192,6 +192,7 @@ namespace BRADARA.Common.NPOIExt
                             setHeaderCellStyleFunc(workbook, row1.Cells[j]);
                     }
                     rowIndex = 2;
+                    sheetMaxRow = 65534;
                 }
             }
 
@@ -218,7 +219,7 @@ namespace BRADARA.Common.NPOIExt
             rowIndex = 0;
             // Example continued: with 70000 rows in .xls, DataTable rows 65535 to 69999 land in
             // Sheet2 rows 0 to 4464. setSheetFunc is not called for Sheet2.
-            if (!isXlsx && dt.Rows.Count > 65535)
+            if (!isXlsx && dt.Rows.Count > sheetMaxRow)
             {
                 ISheet sheet2 = workbook.CreateSheet("Sheet2");
                 for (int i = sheetMaxRow; i < dt.Rows.Count; ++i)
@@ -273,9 +274,9 @@ namespace BRADARA.Common.NPOIExt
                     sheet = workbook.GetSheetAt(0);
                 }
 
-                if (sheet != null)
+                if (sheet != null && sheet.PhysicalNumberOfRows > 0)
                 {
-                    IRow firstRow = sheet.GetRow(0);
+                    IRow firstRow = sheet.GetRow(sheet.FirstRowNum);
                     // LastCellNum is one past the header row's last cell index, so it works as the
                     // column count; cells further right in later rows are ignored.
                     int cellCount = firstRow.LastCellNum; //一行最后一个cell的编号 即总的列数
@@ -296,6 +297,8 @@ namespace BRADARA.Common.NPOIExt
                                     dt.Columns.Add(column);
                                 }
                             }
+                            else
+                                dt.Columns.Add();
                         }
                         // With a header row, data starts on the row after the first used row;
                         // without one, it starts on the first used row.

@@ -133,15 +133,15 @@ namespace BRADARA.Common.NPOIExt
             ISheet sheet = workbook.GetSheetAt(0);
             IEnumerator rows = sheet.GetRowEnumerator();
 
-            IRow headerRow = sheet.GetRow(0);
-            // Row 0 is taken as the header, and its LastCellNum sets how many columns every data
-            // row is read for.
+            IRow headerRow = sheet.GetRow(sheet.FirstRowNum);
+            // The first used row is taken as the header, and its LastCellNum sets how many columns
+            // every data row is read for.
             int cellCount = headerRow.LastCellNum;
 
             for (int j = 0; j < cellCount; ++j)
             {
                 ICell cell = headerRow.GetCell(j);
-                dt.Columns.Add(cell.ToString());
+                dt.Columns.Add(cell?.ToString());
             }
 
             // Data runs from the row after the first used row through LastRowNum inclusive, and
