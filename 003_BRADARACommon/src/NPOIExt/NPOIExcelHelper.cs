@@ -130,7 +130,7 @@ namespace BRADARA.Common.NPOIExt
             //数据从第0行开始,表头则起始为-1
             int rowIndex = 0;
             // This caps the data rows on Sheet1 for the .xls format only (one less under the two
-            // Both header rows); rows past it go to Sheet2 below, and .xlsx has no cap here.
+            // header rows); rows past it go to Sheet2 below, and .xlsx has no cap here.
             int sheetMaxRow = 65535;
             int columnCount = dt.Columns.Count;
 
