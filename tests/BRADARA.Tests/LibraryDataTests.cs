@@ -56,7 +56,7 @@ namespace BRADARA.Tests
             NPOIHelper.Export(DataConvert.ListToDataTable(Rows, null), xls);
             Assert.Equal(Json(Rows), Json(DataConvert.DataTableToList<Row>(NPOIHelper.Import(xls))));
 
-            // An empty nullable cell; 65535 rows under the two Both header rows of an .xls.
+            // An empty nullable cell; 65535 rows under both header rows (HeaderDisplayMode.Both) of an .xls.
             Assert.True(NPOIExcelHelper.ExportExcel(out string nullError, new List<Stock> { new Stock { Count = 1 } }, xls), nullError);
             var many = new DataTable();
             many.Columns.Add("Name");
