@@ -70,10 +70,10 @@ namespace BRADARA.Common.Libs
             string biosNumber = null;
             try
             {
-                ManagementObjectSearcher _mos = new ManagementObjectSearcher("SELECT * FROM Win32_BIOS");
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_BIOS");
                 // Only the first Win32_BIOS instance is read; if the query returns none,
                 // biosNumber stays null.
-                foreach (ManagementObject mo in _mos.Get())
+                foreach (ManagementObject mo in searcher.Get())
                 {
                     biosNumber = mo["SerialNumber"].ToString();
                     break;
@@ -94,19 +94,19 @@ namespace BRADARA.Common.Libs
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetMoAddress()
         {
-            string MoAddress = "";
+            string macAddress = "";
             try
             {
                 using (var collection = new ManagementClass("Win32_NetworkAdapterConfiguration"))
                 {
-                    ManagementObjectCollection _moc = collection.GetInstances();
+                    ManagementObjectCollection adapters = collection.GetInstances();
                     // There is no break, so when several adapters have IPEnabled set to true, the
                     // MAC of the last one enumerated is returned. With none, the result stays an
                     // empty string.
-                    foreach (ManagementObject mo in _moc)
+                    foreach (ManagementObject mo in adapters)
                     {
                         if ((bool)mo["IPEnabled"] == true)
-                            MoAddress = mo["MacAddress"].ToString();
+                            macAddress = mo["MacAddress"].ToString();
                         mo.Dispose();
                     }
                 }
@@ -116,7 +116,7 @@ namespace BRADARA.Common.Libs
                 LogHelper.Loger.Write(ex);
             }
 
-            return MoAddress;
+            return macAddress;
         }
 
 
@@ -149,10 +149,10 @@ namespace BRADARA.Common.Libs
                         if (rk != null)
                         {
                             // 遍历要取得指定值，对这块卡进行过滤取得物理连接状态和网绝连接速度 
-                            string str1 = rk.GetValue("MediaConnectState", "").ToString();
-                            int chr2 = Convert.ToInt32(rk.GetValue("*SpeedDuplex", 0));
+                            string mediaConnectState = rk.GetValue("MediaConnectState", "").ToString();
+                            int speedDuplex = Convert.ToInt32(rk.GetValue("*SpeedDuplex", 0));
                             // 如果此连接正在使用 
-                            if (str1.Length > 3 && str1.Substring(0, 3) == "100")
+                            if (mediaConnectState.Length > 3 && mediaConnectState.Substring(0, 3) == "100")
                             {
                                 physicalAddress = adapter.GetPhysicalAddress().ToString();
                                 // Inserting a colon at positions 2, 5, 8, 11 and 14 turns the
@@ -187,16 +187,16 @@ namespace BRADARA.Common.Libs
             try
             {
                 ManagementClass managementClass = new ManagementClass("Win32_Processor");//CPU序列号  
-                ManagementObjectCollection Instances = managementClass.GetInstances();
+                ManagementObjectCollection processors = managementClass.GetInstances();
                 // Only the first Win32_Processor instance is used, so on a machine with several
                 // processors the first one's ProcessorId is returned.
-                foreach (ManagementObject mo in Instances)
+                foreach (ManagementObject mo in processors)
                 {
                     cpuID = mo.Properties["ProcessorId"].Value.ToString();
                     break;
                 }
                 managementClass.Dispose();
-                Instances.Dispose();
+                processors.Dispose();
             }
             catch (Exception ex)
             {

@@ -141,20 +141,20 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Cut(string path_source, string path_save, int x, int y, int width, int height)
         {
-            Image i = Image.FromFile(path_source);//原图  
-            int iWidth = i.Width;//原图宽  
-            int iHeight = i.Height;//原图高  
+            Image source = Image.FromFile(path_source);//原图  
+            int iWidth = source.Width;//原图宽  
+            int iHeight = source.Height;//原图高  
 
             width = width >= iWidth ? iWidth : width;//如果要裁剪的宽大于原图的宽  
             height = height >= iHeight ? iHeight : height;//如果要裁剪的高大于原图的高  
 
             Bitmap b = new Bitmap(width, height);//画个和要裁剪的大小相同的图片  
             Graphics g = Graphics.FromImage(b);
-            g.DrawImage(i, 0, 0, new Rectangle(x, y, width, height), System.Drawing.GraphicsUnit.Pixel);
+            g.DrawImage(source, 0, 0, new Rectangle(x, y, width, height), System.Drawing.GraphicsUnit.Pixel);
             b.Save(path_save);//保存图片  
             g.Dispose();
             b.Dispose();
-            i.Dispose();
+            source.Dispose();
         }
         /// <summary>
         /// 为图片创建缩略图
@@ -166,9 +166,9 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Thumbnail(string path_source, string path_save, int times, bool b)
         {
-            Image i = Image.FromFile(path_source);//原图  
-            int iWidth = i.Width;//原图宽  
-            int iHeight = i.Height;//原图高  
+            Image source = Image.FromFile(path_source);//原图  
+            int iWidth = source.Width;//原图宽  
+            int iHeight = source.Height;//原图高  
             int width = 0;
             int height = 0;
             if (b)//缩小  
@@ -181,13 +181,13 @@ namespace BRADARA.Common.Libs
                 width = iWidth * times;
                 height = iHeight * times;
             }
-            Bitmap a = new Bitmap(width, height);//根据缩小或放大的比例 造个画布。  
-            Graphics g = Graphics.FromImage(a);
-            g.DrawImage(i, 0, 0, width, height);//在空白处将原图画出来（根据上面的画布大小将原图缩小或放大）。  
-            a.Save(path_save);//保存图片  
+            Bitmap thumbnail = new Bitmap(width, height);//根据缩小或放大的比例 造个画布。  
+            Graphics g = Graphics.FromImage(thumbnail);
+            g.DrawImage(source, 0, 0, width, height);//在空白处将原图画出来（根据上面的画布大小将原图缩小或放大）。  
+            thumbnail.Save(path_save);//保存图片  
             g.Dispose();
-            a.Dispose();
-            i.Dispose();
+            thumbnail.Dispose();
+            source.Dispose();
         }
         
         /// <summary>
@@ -199,23 +199,23 @@ namespace BRADARA.Common.Libs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Compound(string p1, string p2, string path_save)
         {
-            Image i1 = Image.FromFile(p1);
-            Image i2 = Image.FromFile(p2);
-            int width = i1.Width + i2.Width;
-            int height = (i1.Height > i2.Height) ? i1.Height : i2.Height;
+            Image leftImage = Image.FromFile(p1);
+            Image rightImage = Image.FromFile(p2);
+            int width = leftImage.Width + rightImage.Width;
+            int height = (leftImage.Height > rightImage.Height) ? leftImage.Height : rightImage.Height;
 
             Bitmap b = new Bitmap(width, height);//画布  
             Graphics g = Graphics.FromImage(b);
 
             //in the picture (adjust the coordinates here for layout)
-            g.DrawImage(i1, 0, 0, new Rectangle(0, 0, i1.Width, i1.Height), GraphicsUnit.Pixel);
-            g.DrawImage(i2, i1.Width, 0, new Rectangle(0, 0, i2.Width, i2.Height), GraphicsUnit.Pixel);
+            g.DrawImage(leftImage, 0, 0, new Rectangle(0, 0, leftImage.Width, leftImage.Height), GraphicsUnit.Pixel);
+            g.DrawImage(rightImage, leftImage.Width, 0, new Rectangle(0, 0, rightImage.Width, rightImage.Height), GraphicsUnit.Pixel);
 
             b.Save(path_save);//保存合并后的图片  
             g.Dispose();
             b.Dispose();
-            i1.Dispose();
-            i2.Dispose();
+            leftImage.Dispose();
+            rightImage.Dispose();
         }
 
         /// <summary>
@@ -237,18 +237,18 @@ namespace BRADARA.Common.Libs
                 if (dic.ContainsKey(c)) dic[c]++;
                 else dic.Add(c, 1);
             }
-            int temp_value = 0;
-            Color maxrole = Color.White;
+            int maxCount = 0;
+            Color primaryColor = Color.White;
             /* 在随机取得的样本找颜色值主色 */
             foreach (var item in dic)
             {
-                if (item.Value > temp_value)
+                if (item.Value > maxCount)
                 {
-                    temp_value = item.Value;
-                    maxrole = item.Key;
+                    maxCount = item.Value;
+                    primaryColor = item.Key;
                 }
             }
-            return maxrole;
+            return primaryColor;
         }
     }
 }
