@@ -532,9 +532,9 @@ namespace BRADARA.Common.Libs
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
             // The lambda captures httpRequestModel and handler, which WebClient's completion event
             // can't carry, and forwards them to the shared completion logic.
-            DownloadStringCompletedEventHandler handlerExt = (s1, e1) =>
+            DownloadStringCompletedEventHandler handlerExt = (sender, e) =>
             {
-                AsyncRequestCompleted<ResponseModelType>(s1, e1, httpRequestModel, handler);
+                AsyncRequestCompleted<ResponseModelType>(sender, e, httpRequestModel, handler);
             };
             // userToken is null, so DownloadString uses the WebClient itself as the token;
             // AsyncRequestCompleted relies on that when it casts UserState back to WebClient to
@@ -545,12 +545,12 @@ namespace BRADARA.Common.Libs
         public static void DownloadStringAsync<ResponseModelType>(HttpRequestModel httpRequestModel, AsyncRequestSuccessEventHandler<ResponseModelType> successHandler, AsyncRequestErrorEventHandler<ResponseModelType> errorHandler = null) where ResponseModelType : BaseResponseModel, new()
         {
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
-            DownloadStringCompletedEventHandler handlerExt = (s1, e1) =>
+            DownloadStringCompletedEventHandler handlerExt = (sender, e) =>
             {
                 // handler is null and resultCallback is true, so the completion chooses
                 // successHandler or errorHandler by the response Code and falls back to alert
                 // dialogs when either is missing.
-                AsyncRequestCompleted(s1, e1, httpRequestModel, null, true, successHandler, errorHandler);
+                AsyncRequestCompleted(sender, e, httpRequestModel, null, true, successHandler, errorHandler);
             };
             DownloadString(httpRequestModel.Encoding, httpRequestModel.Url, handlerExt, null, httpRequestModel.Referer, httpRequestModel.Cookie);
         }
@@ -563,9 +563,9 @@ namespace BRADARA.Common.Libs
         public static void DownloadStringAsyncUniversal(HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler handler)
         {
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
-            DownloadStringCompletedEventHandler handlerExt = (s1, e1) =>
+            DownloadStringCompletedEventHandler handlerExt = (sender, e) =>
             {
-                AsyncRequestCompleted(s1, e1, httpRequestModel, handler);
+                AsyncRequestCompleted(sender, e, httpRequestModel, handler);
             };
             DownloadString(httpRequestModel.Encoding, httpRequestModel.Url, handlerExt, null, httpRequestModel.Referer, httpRequestModel.Cookie);
         }
@@ -715,9 +715,9 @@ namespace BRADARA.Common.Libs
             // Controls are locked before sending; the typed completion unlocks them when the
             // upload finishes.
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
-            UploadDataCompletedEventHandler handlerExt = (s1, e1) =>
+            UploadDataCompletedEventHandler handlerExt = (sender, e) =>
             {
-                AsyncRequestCompleted<ResponseModelType>(s1, e1, httpRequestModel, handler);
+                AsyncRequestCompleted<ResponseModelType>(sender, e, httpRequestModel, handler);
             };
             // Aes is not passed on this path; the async completion builds its own response model
             // from httpRequestModel.Aes instead.
@@ -726,9 +726,9 @@ namespace BRADARA.Common.Libs
         public static void UploadDataAsync<ResponseModelType>(HttpRequestModel httpRequestModel, AsyncRequestSuccessEventHandler<ResponseModelType> successHandler, AsyncRequestErrorEventHandler<ResponseModelType> errorHandler = null) where ResponseModelType : BaseResponseModel, new()
         {
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
-            UploadDataCompletedEventHandler handlerExt = (s1, e1) =>
+            UploadDataCompletedEventHandler handlerExt = (sender, e) =>
             {
-                AsyncRequestCompleted(s1, e1, httpRequestModel, null, true, successHandler, errorHandler);
+                AsyncRequestCompleted(sender, e, httpRequestModel, null, true, successHandler, errorHandler);
             };
             UploadData(httpRequestModel.Encoding, httpRequestModel.Url, httpRequestModel.PostString, handlerExt, null, httpRequestModel.Referer, httpRequestModel.Cookie);
         }
@@ -736,9 +736,9 @@ namespace BRADARA.Common.Libs
         public static void UploadDataAsyncUniversal(HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler handler)
         {
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.Begin);
-            UploadDataCompletedEventHandler handlerExt = (s1, e1) =>
+            UploadDataCompletedEventHandler handlerExt = (sender, e) =>
             {
-                AsyncRequestCompleted(s1, e1, httpRequestModel, handler);
+                AsyncRequestCompleted(sender, e, httpRequestModel, handler);
             };
             UploadData(httpRequestModel.Encoding, httpRequestModel.Url, httpRequestModel.PostString, handlerExt, null, httpRequestModel.Referer, httpRequestModel.Cookie);
         }
@@ -803,10 +803,10 @@ namespace BRADARA.Common.Libs
         /// <summary>
         /// 公共方式处理Async_Response
         /// </summary>
-        /// <param name="s1"></param>
-        /// <param name="e1"></param>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
         /// <param name="handler"></param>
-        private static void AsyncRequestCompleted(object s1, AsyncCompletedEventArgs e1, HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler handler = null)
+        private static void AsyncRequestCompleted(object sender, AsyncCompletedEventArgs e, HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler handler = null)
         {
 
             // Untyped completion shared by downloads and uploads: it copies the reply text and
@@ -816,28 +816,28 @@ namespace BRADARA.Common.Libs
                 ResponseString = string.Empty,
                 Aes = httpRequestModel.Aes
             };
-            Exception exception = e1.Error;
+            Exception exception = e.Error;
             try
             {
                 // The type of the event args shows which WebClient call finished: a string
                 // download exposes text, and an upload exposes bytes that are decoded with the
                 // request's encoding.
-                if (e1 is DownloadStringCompletedEventArgs)
+                if (e is DownloadStringCompletedEventArgs)
                 {
                     // Reading Result on a failed or cancelled operation throws. In that case the
-                    // catch replaces e1.Error with the thrown exception, which, for a failed
-                    // request, wraps e1.Error as its inner exception.
-                    response.ResponseString = ((DownloadStringCompletedEventArgs)e1).Result;
+                    // catch replaces e.Error with the thrown exception, which, for a failed
+                    // request, wraps e.Error as its inner exception.
+                    response.ResponseString = ((DownloadStringCompletedEventArgs)e).Result;
                 }
-                else if (e1 is UploadDataCompletedEventArgs)
+                else if (e is UploadDataCompletedEventArgs)
                 {
-                    response.ResponseString = httpRequestModel.Encoding.GetString(((UploadDataCompletedEventArgs)e1).Result);
+                    response.ResponseString = httpRequestModel.Encoding.GetString(((UploadDataCompletedEventArgs)e).Result);
                 }
 
 
                 // UserState must be the WebClient, as both entry paths arrange by passing a null
                 // token; on success, the cookie is read from that client's ResponseHeaders.
-                response.Cookie = ((WebClient)e1.UserState).ResponseHeaders["Set-Cookie"];
+                response.Cookie = ((WebClient)e.UserState).ResponseHeaders["Set-Cookie"];
             }
             catch (Exception ex)
             {
@@ -848,7 +848,7 @@ namespace BRADARA.Common.Libs
             AsyncRequestUIHandle(httpRequestModel, AsyncRequestState.End);
             if (handler != null)
             {
-                handler(s1, new AsyncRequestCompletedEventArgs(response, exception, e1.Cancelled, e1.UserState));
+                handler(sender, new AsyncRequestCompletedEventArgs(response, exception, e.Cancelled, e.UserState));
             }
         }
 
@@ -856,11 +856,11 @@ namespace BRADARA.Common.Libs
         /// <summary>
         /// 处理AsyncRequest服务器响应
         /// </summary>
-        /// <param name="s1"></param>
-        /// <param name="e1"></param>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
         /// <param name="httpRequestModel"></param>
         /// <param name="handler"></param>
-        private static void AsyncRequestCompleted<ResponseModelType>(object s1, AsyncCompletedEventArgs e1, HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler<ResponseModelType> handler = null, bool resultCallback = false, AsyncRequestSuccessEventHandler<ResponseModelType> successHandler = null, AsyncRequestErrorEventHandler<ResponseModelType> errorHandler = null) where ResponseModelType : BaseResponseModel, new()
+        private static void AsyncRequestCompleted<ResponseModelType>(object sender, AsyncCompletedEventArgs e, HttpRequestModel httpRequestModel, AsyncRequestCompletedEventHandler<ResponseModelType> handler = null, bool resultCallback = false, AsyncRequestSuccessEventHandler<ResponseModelType> successHandler = null, AsyncRequestErrorEventHandler<ResponseModelType> errorHandler = null) where ResponseModelType : BaseResponseModel, new()
         {
             // Typed completion: it reads the body as the untyped version does, deserializes it to
             // ResponseModelType, restores the controls, and then hands the model to a handler or
@@ -870,20 +870,20 @@ namespace BRADARA.Common.Libs
                 ResponseString = string.Empty,
                 Aes = httpRequestModel.Aes
             };
-            Exception exception = e1.Error;
+            Exception exception = e.Error;
             try
             {
-                if (e1 is DownloadStringCompletedEventArgs)
+                if (e is DownloadStringCompletedEventArgs)
                 {
-                    responseModel.ResponseString = ((DownloadStringCompletedEventArgs)e1).Result;
+                    responseModel.ResponseString = ((DownloadStringCompletedEventArgs)e).Result;
                 }
-                else if (e1 is UploadDataCompletedEventArgs)
+                else if (e is UploadDataCompletedEventArgs)
                 {
-                    responseModel.ResponseString = httpRequestModel.Encoding.GetString(((UploadDataCompletedEventArgs)e1).Result);
+                    responseModel.ResponseString = httpRequestModel.Encoding.GetString(((UploadDataCompletedEventArgs)e).Result);
                 }
 
 
-                responseModel.Cookie = ((WebClient)e1.UserState).ResponseHeaders["Set-Cookie"];
+                responseModel.Cookie = ((WebClient)e.UserState).ResponseHeaders["Set-Cookie"];
             }
             catch (Exception ex)
             {
@@ -907,7 +907,7 @@ namespace BRADARA.Common.Libs
             // the rest.
             if (handler != null)
             {
-                handler(s1, new AsyncRequestCompletedEventArgs<ResponseModelType>(responseData, exception, e1.Cancelled, e1.UserState));
+                handler(sender, new AsyncRequestCompletedEventArgs<ResponseModelType>(responseData, exception, e.Cancelled, e.UserState));
             }
             else
             {
@@ -932,7 +932,7 @@ namespace BRADARA.Common.Libs
             {
                 if (successHandler != null)
                 {
-                    successHandler(s1, new AsyncRequestSuccessEventArgs<ResponseModelType>(responseData, exception, e1.Cancelled, e1.UserState));
+                    successHandler(sender, new AsyncRequestSuccessEventArgs<ResponseModelType>(responseData, exception, e.Cancelled, e.UserState));
                 }
                 else
                 {
@@ -945,7 +945,7 @@ namespace BRADARA.Common.Libs
             {
                 if (errorHandler != null)
                 {
-                    errorHandler(s1, new AsyncRequestErrorEventArgs<ResponseModelType>(responseData, exception, e1.Cancelled, e1.UserState));
+                    errorHandler(sender, new AsyncRequestErrorEventArgs<ResponseModelType>(responseData, exception, e.Cancelled, e.UserState));
                 }
                 else
                 {
@@ -1094,11 +1094,11 @@ namespace BRADARA.Common.Libs
         /// <summary>
         /// Http下载文件
         /// </summary>
-        public static void DownloadFile(string url, string filename, ProgressBar progressBar, Label label1)
+        public static void DownloadFile(string url, string filename, ProgressBar progressBar, Label progressLabel)
         {
             float percent = 0;
-            Stream st = null;
-            Stream so = null;
+            Stream responseStream = null;
+            Stream fileStream = null;
             try
             {
                 // Runs entirely on the calling thread, normally the UI thread, and keeps the
@@ -1114,36 +1114,36 @@ namespace BRADARA.Common.Libs
                     progressBar.Maximum = (int)totalBytes;
                 }
 
-                st = response.GetResponseStream();
-                so = new FileStream(filename, FileMode.Create);
+                responseStream = response.GetResponseStream();
+                fileStream = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 // The file is copied 1024 bytes at a time; each Read may return fewer bytes, and a
                 // return of 0 marks the end of the stream.
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                byte[] buffer = new byte[1024];
+                int bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+                while (bytesRead > 0)
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
+                    totalDownloadedByte = bytesRead + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
-                    so.Write(by, 0, osize);
+                    fileStream.Write(buffer, 0, bytesRead);
                     if (progressBar != null && totalBytes >= 0)
                     {
                         progressBar.Value = (int)totalDownloadedByte;
                     }
 
-                    osize = st.Read(by, 0, (int)by.Length);
+                    bytesRead = responseStream.Read(buffer, 0, buffer.Length);
 
                     // For example, after 524288 of 2097152 bytes the percentage is 524288 /
                     // 2097152 * 100 = 25, and the label shows 25%.
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
 
-                    // label1 is used without a null check, so it must be supplied even when
+                    // progressLabel is used without a null check, so it must be supplied even when
                     // progressBar is null.
-                    label1.Text = "当前下载进度:" + percent.ToString() + "%";
-                    System.Windows.Forms.Application.DoEvents(); //必须加注这句代码，否则label1将因为循环执行太快而来不及显示信息
+                    progressLabel.Text = "当前下载进度:" + percent.ToString() + "%";
+                    System.Windows.Forms.Application.DoEvents(); //必须加注这句代码，否则progressLabel将因为循环执行太快而来不及显示信息
                 }
-                so.Close();
-                st.Close();
+                fileStream.Close();
+                responseStream.Close();
             }
             catch (System.Exception)
             {
@@ -1153,8 +1153,8 @@ namespace BRADARA.Common.Libs
             finally
             {
                 // Closes the file and the response stream when a failure cut the loop short.
-                so?.Close();
-                st?.Close();
+                fileStream?.Close();
+                responseStream?.Close();
             }
         }
 
