@@ -21,8 +21,8 @@ namespace BRADARA.Common.Libs
         {
             RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
             rsa.FromXmlString(privateKey);
-            byte[] cipherbytes=rsa.Decrypt(Convert.FromBase64String(str), false);
-            return Encoding.UTF8.GetString(cipherbytes);
+            byte[] plainBytes=rsa.Decrypt(Convert.FromBase64String(str), false);
+            return Encoding.UTF8.GetString(plainBytes);
         }
     }
 }

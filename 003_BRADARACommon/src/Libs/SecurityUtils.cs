@@ -91,7 +91,7 @@ namespace BRADARA.Common.Libs
             }
 
             byte[] keyArray = System.Text.UTF8Encoding.UTF8.GetBytes(key);
-            byte[] toEncryptArray = Convert.FromBase64String(decryptStr);
+            byte[] toDecryptArray = Convert.FromBase64String(decryptStr);
 
             RijndaelManaged rDel = new RijndaelManaged();
             rDel.Key = keyArray;
@@ -99,7 +99,7 @@ namespace BRADARA.Common.Libs
             rDel.Padding = PaddingMode.PKCS7;
 
             ICryptoTransform cTransform = rDel.CreateDecryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
             return Encoding.UTF8.GetString(resultArray);
         }

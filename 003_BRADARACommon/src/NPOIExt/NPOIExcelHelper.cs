@@ -160,20 +160,20 @@ namespace BRADARA.Common.NPOIExt
                 headerFont.Boldweight = (short)FontBoldWeight.Bold;
                 headerCellStyle.SetFont(headerFont);
 
-                IRow row1 = sheet.CreateRow(rowIndex);
+                IRow headerRow = sheet.CreateRow(rowIndex);
 
                 for (int j = 0; j < columnCount; ++j)
                 {
                     // In CN mode every column name must match a public property of T for
                     // GetProperty to find it.
                     string value = headerDisplayMode == HeaderDisplayMode.CN ? type.GetProperty(dt.Columns[j].ColumnName).GetPropertyDisplayName() : dt.Columns[j].ColumnName;
-                    row1.CreateCell(j).SetCellValue(value);
+                    headerRow.CreateCell(j).SetCellValue(value);
                     // A header callback replaces the default centered, bold, wrapping style rather
                     // than adding to it.
                     if (null == setHeaderCellStyleFunc)
-                        row1.Cells[j].CellStyle = headerCellStyle;
+                        headerRow.Cells[j].CellStyle = headerCellStyle;
                     else
-                        setHeaderCellStyleFunc(workbook, row1.Cells[j]);
+                        setHeaderCellStyleFunc(workbook, headerRow.Cells[j]);
                 }
 
                 // Data starts after the headers: at row 1 for CN or EN, at row 2 for Both, and at
@@ -181,15 +181,15 @@ namespace BRADARA.Common.NPOIExt
                 rowIndex = 1;
                 if (headerDisplayMode == HeaderDisplayMode.Both)
                 {
-                    row1 = sheet.CreateRow(rowIndex);
+                    headerRow = sheet.CreateRow(rowIndex);
                     for (int j = 0; j < columnCount; ++j)
                     {
                         string value = type.GetProperty(dt.Columns[j].ColumnName).GetPropertyDisplayName();
-                        row1.CreateCell(j).SetCellValue(value);
+                        headerRow.CreateCell(j).SetCellValue(value);
                         if (null == setHeaderCellStyleFunc)
-                            row1.Cells[j].CellStyle = headerCellStyle;
+                            headerRow.Cells[j].CellStyle = headerCellStyle;
                         else
-                            setHeaderCellStyleFunc(workbook, row1.Cells[j]);
+                            setHeaderCellStyleFunc(workbook, headerRow.Cells[j]);
                     }
                     rowIndex = 2;
                     sheetMaxRow = 65534;
