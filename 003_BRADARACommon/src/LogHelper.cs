@@ -81,7 +81,7 @@ namespace BRADARA.Common
                 finally
                 {
                     if (sw != null)
-                        ((IDisposable)sw).Dispose();
+                        sw.Dispose();
                 }
             }
 

@@ -130,8 +130,7 @@ namespace BRADARA.Common.Libs
         {
             // The path always leads to the same fixed list file in DataDirectory, so the load and
             // save methods here share a single stored record.
-            TaobaoUser tu = ProtoBufHelper.DeSerializeFile<TaobaoUser>(GetTaobaoUserDataPath());
-            return tu;
+            return ProtoBufHelper.DeSerializeFile<TaobaoUser>(GetTaobaoUserDataPath());
         }
 
         public static void SaveTaobaoUserData(TaobaoUser taobaoUser)

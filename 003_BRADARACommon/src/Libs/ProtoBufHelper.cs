@@ -46,8 +46,7 @@ namespace BRADARA.Common.Libs
         {
             using (var stream = new MemoryStream(Convert.FromBase64String(content)))
             {
-                T o = Serializer.Deserialize<T>(stream);
-                return o;
+                return Serializer.Deserialize<T>(stream);
             }
         }
 

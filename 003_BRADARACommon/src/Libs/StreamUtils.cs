@@ -38,8 +38,7 @@ namespace BRADARA.Common.Libs
         {
             // A MemoryStream built over an array uses that array directly and cannot grow, so
             // later changes to the array show up in the stream.
-            Stream stream = new MemoryStream(bytes);
-            return stream;
+            return new MemoryStream(bytes);
         }
 
         /// <summary>
@@ -82,8 +81,7 @@ namespace BRADARA.Common.Libs
             // FileShare.Read let other readers open the file while it was being read.
             fileStream.Close();
             // 把byte[]转换成Stream
-            Stream stream = new MemoryStream(bytes);
-            return stream;
+            return new MemoryStream(bytes);
         }
     }
 }
