@@ -26,7 +26,7 @@ namespace BRADARA.Common.Models
         [JsonProperty("_app_id")]
         public int _App_ID
         {
-            get { return 104; }
+            get { return Config.APP_ID; }
         }
 
         [JsonProperty("_time")]
