@@ -1206,12 +1206,12 @@ namespace BRADARA.Common.Libs
             // Template for each plain field. For example, key id with value 7 produces a CRLF,
             // --boundary, a CRLF, Content-Disposition: form-data; name="id", a blank line, and
             // then 7.
-            string Format = "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
+            string formdataTemplate = "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
             // nameValues must not be null; an empty collection simply writes no fields.
             foreach (string key in nameValues.Keys)
             {
-                string fileformdataTemplate = string.Format(Format, key, nameValues[key]);
-                byte[] formitembytes = System.Text.Encoding.UTF8.GetBytes(fileformdataTemplate);
+                string formItem = string.Format(formdataTemplate, key, nameValues[key]);
+                byte[] formitembytes = System.Text.Encoding.UTF8.GetBytes(formItem);
                 memStream.Write(formitembytes, 0, formitembytes.Length);
             }
 

@@ -132,12 +132,12 @@ namespace BRADARA.Common.Libs
             if (!string.IsNullOrEmpty(filePath) && sourceObj != null)
             {
                 type = type == null ? sourceObj.GetType() : type;
-                using (StreamWriter fs = new StreamWriter(filePath))
+                using (StreamWriter writer = new StreamWriter(filePath))
                 {
                     XmlSerializer serializer = string.IsNullOrEmpty(xmlRootName) ? new XmlSerializer(type) : new XmlSerializer(type, new XmlRootAttribute(xmlRootName));
                     XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
                     ns.Add(string.Empty, string.Empty);
-                    serializer.Serialize(fs, sourceObj, ns);
+                    serializer.Serialize(writer, sourceObj, ns);
                 }
             }
         }
@@ -148,8 +148,8 @@ namespace BRADARA.Common.Libs
             object resObj = null;
             if (File.Exists(filePath))
             {
-                using (StreamReader fs = new StreamReader(filePath))
-                using (XmlReader xr = XmlReader.Create(fs, CreateSafeReaderSettings()))
+                using (StreamReader reader = new StreamReader(filePath))
+                using (XmlReader xr = XmlReader.Create(reader, CreateSafeReaderSettings()))
                 {
                     XmlSerializer serializer = new XmlSerializer(type);
                     resObj = serializer.Deserialize(xr);
