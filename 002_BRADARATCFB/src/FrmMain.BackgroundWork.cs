@@ -4,10 +4,10 @@
  * file through NPOIExcelHelper, and a marketplace login flow that fetches market-analysis data for
  * KeywordListSubway. Background work reports progress through callbacks that take syncObj and move
  * every control change onto the UI thread with Invoke. Each flow checks its own cancellation
- * source, cancelTokenSource1 for the keyword search and cancelTokenSource2 for the analysis data.
- * It uses that check both to drop late results and to word the final alert. The stored user in
- * taobaoUser links the login helpers to the analysis flow, which returns early until that user has
- * a cookie and a token.
+ * source, searchCancelTokenSource for the keyword search and subwayCancelTokenSource for the
+ * analysis data. It uses that check both to drop late results and to word the final alert. The
+ * stored user in taobaoUser links the login helpers to the analysis flow, which returns early
+ * until that user has a cookie and a token.
  */
 using System;
 using System.Collections.Generic;
@@ -76,7 +76,7 @@ namespace BRADARA.TCFB
                 {
                     // Results that arrive after cancellation are thrown away, so the list and the
                     // grid stop growing once the user pauses.
-                    if (cancelTokenSource1.Token.IsCancellationRequested)
+                    if (searchCancelTokenSource.Token.IsCancellationRequested)
                     {
                         return;
                     }
@@ -103,15 +103,15 @@ namespace BRADARA.TCFB
                 // Both sources get the same distinct, non-blank input terms and share the
                 // callbacks and the cancellation token, so their results end up in one list and
                 // one grid.
-                TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, cancelTokenSource1.Token, ReSearchType.None);
-                TaobaoSearcher.StartTaobaoRSKeywordsTask(keywords, taskStarted, acFinish1, cancelTokenSource1.Token);
+                TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token, ReSearchType.None);
+                TaobaoSearcher.StartTaobaoRSKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token);
                 // With the second count type chosen, a further suggestion pass runs on every
                 // distinct keyword in KeywordList at this point. For example, inputs 'a' and 'b'
                 // that yielded 'a1' and 'b2' lead to a search on 'a1' and 'b2'.
                 if (cmbCountType.SelectedIndex == 1)
                 {
                     keywords = KeywordList.ConvertAll(k => k.BIDWordStr).Distinct().ToArray();
-                    TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, cancelTokenSource1.Token, ReSearchType.None);
+                    TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token, ReSearchType.None);
                 }
             }
             catch (Exception error)
@@ -143,7 +143,7 @@ namespace BRADARA.TCFB
                 // Cancellation is read once, before the UI work, so the label text and the alert
                 // level agree. For example, a paused run holding 120 keywords reports 已暂停 with 120
                 // entries at Info level.
-                var isCanceled = cancelTokenSource1.Token.IsCancellationRequested;
+                var isCanceled = searchCancelTokenSource.Token.IsCancellationRequested;
                 Invoke(new Action(() =>
                 {
                     foreach (var control in disableControls)
@@ -475,7 +475,7 @@ namespace BRADARA.TCFB
                 {
                     zzLoadingWithLabel2.Invoke(new Action(() =>
                     {
-                        zzLoadingWithLabel2.LabelText = cancelTokenSource2.Token.IsCancellationRequested ? string.Empty : string.Format(zzLoadingWithLabel2.LabelTextFormat, ((TaobaoKeywordModel)token).BIDWordStr);
+                        zzLoadingWithLabel2.LabelText = subwayCancelTokenSource.Token.IsCancellationRequested ? string.Empty : string.Format(zzLoadingWithLabel2.LabelTextFormat, ((TaobaoKeywordModel)token).BIDWordStr);
                     }));
                 }
             };
@@ -485,7 +485,7 @@ namespace BRADARA.TCFB
                 {
                     // Exceptions are only written to the console, so the continuation below still
                     // runs and resets the UI.
-                    SubwaySearcher.StartMarketAnalysisReportTask(KeywordListSubway, taskStarted, null, taobaoUser, cancelTokenSource2.Token);
+                    SubwaySearcher.StartMarketAnalysisReportTask(KeywordListSubway, taskStarted, null, taobaoUser, subwayCancelTokenSource.Token);
                 }
                 catch (Exception error)
                 {
@@ -495,7 +495,7 @@ namespace BRADARA.TCFB
             {
                 // Cancellation picks between the stopped and the completed message; the controls
                 // are reset on the UI thread either way.
-                var isCanceled = cancelTokenSource2.Token.IsCancellationRequested;
+                var isCanceled = subwayCancelTokenSource.Token.IsCancellationRequested;
                 this.Invoke(new Action(() =>
                 {
                     zzLoadingWithLabel2.Visible = false;

@@ -76,7 +76,7 @@ namespace BRADARA.TCFB
             {
                 // Cancelling only signals the token; the button stays disabled with the
                 // interrupting caption, so further clicks fall into the ignore branch.
-                this.cancelTokenSource2.Cancel();
+                this.subwayCancelTokenSource.Cancel();
                 this.btnSearchSubway.Text = "正在中断...";
                 this.btnSearchSubway.Enabled = false;
                 this.zzLoadingWithLabel2.LabelText = "正在中断...";
@@ -92,7 +92,7 @@ namespace BRADARA.TCFB
             this.dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(231, 231, 231);
             this.zzLoadingWithLabel2.LabelText = "正在加载关键词报表...";
             // A fresh token is made for every run, because a token cannot be reset once cancelled.
-            this.cancelTokenSource2 = new CancellationTokenSource();
+            this.subwayCancelTokenSource = new CancellationTokenSource();
 
             // Clearing the user means the controller starts without a user from an earlier run.
             controller.taobaoUser = null;

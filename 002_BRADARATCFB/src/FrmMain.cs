@@ -53,8 +53,8 @@ namespace BRADARA.TCFB
         /// Created fresh on each search start; the stop branch of the search button cancels this
         /// instance.
         /// </summary>
-        private CancellationTokenSource cancelTokenSource1;
-        private CancellationTokenSource cancelTokenSource2;
+        private CancellationTokenSource searchCancelTokenSource;
+        private CancellationTokenSource subwayCancelTokenSource;
 
         private System.ComponentModel.IContainer components = null;
         private DSkin.Controls.DSkinTabBar dSkinTabBar1;
@@ -214,7 +214,7 @@ namespace BRADARA.TCFB
             {
                 // Only signals the token; the button stays disabled until the task ends and the
                 // completion handler runs.
-                cancelTokenSource1.Cancel();
+                searchCancelTokenSource.Cancel();
                 btnOneKeySearch.Text = "正在停止";
                 btnOneKeySearch.Enabled = false;
                 zzLoadingWithLabel1.LabelText = "正在停止......";
@@ -251,9 +251,9 @@ namespace BRADARA.TCFB
 
             // The token source must exist before StartNew, because the stop branch cancels this
             // field on the next click.
-            cancelTokenSource1 = new CancellationTokenSource();
+            searchCancelTokenSource = new CancellationTokenSource();
 
-            ZZTask.Factory.StartNew(RunKeywordSearch, cancelTokenSource1.Token).ContinueWith(completion.OnSearchCompleted);
+            ZZTask.Factory.StartNew(RunKeywordSearch, searchCancelTokenSource.Token).ContinueWith(completion.OnSearchCompleted);
         }
 
         /// <summary>
