@@ -38,7 +38,7 @@ namespace BRADARA.TCFB
         #region - Private fields
         /// <summary>
         /// Current marketplace user. It is filled from saved program data or from the login dialog,
-        /// rebuilt after user info is fetched, and read by RunSubwayLoginFlow, which needs its
+        /// rebuilt after user info is fetched, and read by RunMarketAnalysisReport, which needs its
         /// cookie and SubwayInfo token.
         /// </summary>
         private CommonModels.TaobaoUser taobaoUser;
@@ -456,7 +456,7 @@ namespace BRADARA.TCFB
         /// <summary>
         /// 寻找子弹淘数据.
         /// </summary>
-        void RunSubwayLoginFlow(Task t0)
+        void RunMarketAnalysisReport(Task t0)
         {
             Invoke(new Action(() => { this.btnSearchSubway.Text = "开始地铁查询"; }));
             // Without a user, a cookie, the account info or a subway token, nothing is fetched

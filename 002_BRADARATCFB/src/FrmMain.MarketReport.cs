@@ -99,7 +99,7 @@ namespace BRADARA.TCFB
 
             // The user data load runs on a worker thread, and the login flow runs as its
             // continuation once that load has finished.
-            Task.Factory.StartNew(controller.LoadSubwayUserData).ContinueWith(controller.RunSubwayLoginFlow);
+            Task.Factory.StartNew(controller.LoadSubwayUserData).ContinueWith(controller.RunMarketAnalysisReport);
         }
 
         public TaobaoUser GetLoginTaobaoUser()

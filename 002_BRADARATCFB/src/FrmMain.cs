@@ -513,9 +513,9 @@ namespace BRADARA.TCFB
                 form.LoadSubwayUserData();
             }
 
-            public void RunSubwayLoginFlow(System.Threading.Tasks.Task t)
+            public void RunMarketAnalysisReport(System.Threading.Tasks.Task t)
             {
-                form.RunSubwayLoginFlow(t);
+                form.RunMarketAnalysisReport(t);
             }
         }
 
