@@ -67,7 +67,7 @@ namespace BRADARA.TCFB
             };
 
             // 搜索结果返回
-            Action<List<TaobaoKeywordModel>> acFinish1 = items =>
+            Action<List<TaobaoKeywordModel>> taskCompleted = items =>
             {
                 // Null entries and entries with a blank keyword are dropped before anything is
                 // stored, so neither KeywordList nor the grid gets a row without a keyword.
@@ -103,15 +103,15 @@ namespace BRADARA.TCFB
                 // Both sources get the same distinct, non-blank input terms and share the
                 // callbacks and the cancellation token, so their results end up in one list and
                 // one grid.
-                TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token, ReSearchType.None);
-                TaobaoSearcher.StartTaobaoRSKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token);
+                TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, taskCompleted, searchCancelTokenSource.Token, ReSearchType.None);
+                TaobaoSearcher.StartTaobaoRSKeywordsTask(keywords, taskStarted, taskCompleted, searchCancelTokenSource.Token);
                 // With the second count type chosen, a further suggestion pass runs on every
                 // distinct keyword in KeywordList at this point. For example, inputs 'a' and 'b'
                 // that yielded 'a1' and 'b2' lead to a search on 'a1' and 'b2'.
                 if (cmbCountType.SelectedIndex == 1)
                 {
                     keywords = KeywordList.ConvertAll(k => k.BIDWordStr).Distinct().ToArray();
-                    TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, acFinish1, searchCancelTokenSource.Token, ReSearchType.None);
+                    TaobaoSearcher.StartTaobaoSugKeywordsTask(keywords, taskStarted, taskCompleted, searchCancelTokenSource.Token, ReSearchType.None);
                 }
             }
             catch (Exception error)
@@ -404,9 +404,9 @@ namespace BRADARA.TCFB
                         }));
                     return;
                 }
-                var subjObj = obj as JObject;
-                var token0 = subjObj["code"];
-                if (token0 == null)
+                var resultObj = obj as JObject;
+                var code = resultObj["code"];
+                if (code == null)
                 {
                     Invoke(new Action(() =>
                     {
@@ -415,14 +415,14 @@ namespace BRADARA.TCFB
                     return;
                 }
 
-                var _subwayInfo = (obj as JToken).ToObject<CommonModels.TaobaoSubwayInfo>();
+                var subwayInfo = (obj as JToken).ToObject<CommonModels.TaobaoSubwayInfo>();
                 // A new user object keeps the old cookie and takes its nick name from the fetched
                 // info. It is then saved, so the next start can reuse it.
                 taobaoUser = new CommonModels.TaobaoUser()
                 {
                     TaobaoCookie = taobaoUser.TaobaoCookie,
-                    SubwayInfo = _subwayInfo,
-                    NickName = _subwayInfo.NickName
+                    SubwayInfo = subwayInfo,
+                    NickName = subwayInfo.NickName
                 };
                 ProgramData.SaveTaobaoUserData(taobaoUser);
             }, taobaoUser);

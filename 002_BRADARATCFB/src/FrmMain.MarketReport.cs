@@ -162,10 +162,10 @@ namespace BRADARA.TCFB
             // The glyph currently shown decides the direction, and it is flipped below, so
             // repeated clicks alternate.
             SortOrder sortGlyphDirection = this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection;
-            bool flag = sortGlyphDirection == SortOrder.Ascending;
+            bool isAscending = sortGlyphDirection == SortOrder.Ascending;
             // Maps each column index to the model value it sorts by; only indexes 0 to 4 have an
             // entry.
-            IDictionary<int, Func<TaobaoKeywordModel, object>> dictionary = new Dictionary<int, Func<TaobaoKeywordModel, object>>
+            IDictionary<int, Func<TaobaoKeywordModel, object>> sortMap = new Dictionary<int, Func<TaobaoKeywordModel, object>>
             {
                 {
                     0,
@@ -190,9 +190,9 @@ namespace BRADARA.TCFB
             };
             // The sorted result is copied into a new list and bound as a fresh data source; the
             // stored keyword list keeps its order.
-            this.dgvTBKeywordsList3.DataSource = (from p in this.KeywordListSubway.OrderBy(dictionary[e.ColumnIndex], flag)
+            this.dgvTBKeywordsList3.DataSource = (from p in this.KeywordListSubway.OrderBy(sortMap[e.ColumnIndex], isAscending)
                                                   select p).ToList<TaobaoKeywordModel>();
-            this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (flag ? SortOrder.Descending : SortOrder.Ascending);
+            this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (isAscending ? SortOrder.Descending : SortOrder.Ascending);
         }
 
         public string GetExcelExtensionName()

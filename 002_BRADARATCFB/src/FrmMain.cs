@@ -137,7 +137,7 @@ namespace BRADARA.TCFB
             this.dgvTBKeywordsList1.AutoGenerateColumns = false;
             this.dgvTBKeywordsList2.AutoGenerateColumns = false;
             this.dgvTBKeywordsList3.AutoGenerateColumns = false;
-            this.dgvTBKeywordsList1.Rows.CollectionChanged += Rows_CollectionChanged1;
+            this.dgvTBKeywordsList1.Rows.CollectionChanged += dgvTBKeywordsList1_RowsCollectionChanged;
             this.dgvTBKeywordsList2.DataSourceChanged += dgvTBKeywordsList2_DataSourceChanged;
             this.dgvTBKeywordsList3.DataSourceChanged += dgvTBKeywordsList3_DataSourceChanged;
         }
@@ -159,7 +159,7 @@ namespace BRADARA.TCFB
             lblCount2.LabelText = string.Format(lblCount2.LabelTextFormat, dgvTBKeywordsList2.RowCount);
         }
 
-        private void Rows_CollectionChanged1(object sender, System.ComponentModel.CollectionChangeEventArgs e)
+        private void dgvTBKeywordsList1_RowsCollectionChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
         {
             lblCount1.LabelText = string.Format(lblCount1.LabelTextFormat, dgvTBKeywordsList1.RowCount);
         }
