@@ -190,8 +190,7 @@ namespace BRADARA.TCFB
             };
             // The sorted result is copied into a new list and bound as a fresh data source; the
             // stored keyword list keeps its order.
-            this.dgvTBKeywordsList3.DataSource = (from p in this.KeywordListSubway.OrderBy(sortMap[e.ColumnIndex], isAscending)
-                                                  select p).ToList<TaobaoKeywordModel>();
+            this.dgvTBKeywordsList3.DataSource = this.KeywordListSubway.OrderBy(sortMap[e.ColumnIndex], isAscending).ToList();
             this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (isAscending ? SortOrder.Descending : SortOrder.Ascending);
         }
 
@@ -241,7 +240,7 @@ namespace BRADARA.TCFB
             // A null or empty field array leaves the field list null rather than empty.
             if (includeFieldNames != null && includeFieldNames.Length > 0)
             {
-                context.fieldNames = ((IEnumerable<string>)includeFieldNames).ToList<string>();
+                context.fieldNames = includeFieldNames.ToList();
             }
             // The export runs on a worker thread and returns a bool; the completion handler
             // receives the finished task.

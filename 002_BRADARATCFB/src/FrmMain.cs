@@ -304,7 +304,7 @@ namespace BRADARA.TCFB
             try
             {
                 KeywordListFiltered = KeywordListFiltered.FindAll(IsValidKeyword);
-                KeywordListFiltered = KeywordListFiltered.OrderBy(new Func<TaobaoKeywordModel, int>(SelectGoodsCount)).OrderBy(new Func<TaobaoKeywordModel, int>(SelectWeightLevel)).Distinct(new Func<TaobaoKeywordModel, string>(SelectBidWordKey)).ToList();
+                KeywordListFiltered = KeywordListFiltered.OrderBy(SelectGoodsCount).OrderBy(SelectWeightLevel).Distinct(SelectBidWordKey).ToList();
                 // FindAll and ToList return new lists, so rebinding works without first setting
                 // the source to null.
                 dgvTBKeywordsList2.DataSource = KeywordListFiltered;
