@@ -115,20 +115,20 @@ namespace BRADARA.TCFB.Libs
                             // Only the first report row is used. The fields are written from a
                             // worker thread, so a model that appears twice in the list is written
                             // by two tasks.
-                            var monitor = jsonJArray[0].ToObject<TaobaoSubwayMarketAnalysisReport>();
-                            taobaoKeywordModel.Impression = monitor.Impression;
-                            taobaoKeywordModel.Click = monitor.Click;
-                            taobaoKeywordModel.Ctr = monitor.Ctr;
-                            taobaoKeywordModel.Competition = monitor.Competition;
-                            taobaoKeywordModel.Cvr = monitor.Cvr;
-                            taobaoKeywordModel.Price = monitor.Price;
-                            taobaoKeywordModel.AvgPrice = monitor.AvgPrice;
+                            var report = jsonJArray[0].ToObject<TaobaoSubwayMarketAnalysisReport>();
+                            taobaoKeywordModel.Impression = report.Impression;
+                            taobaoKeywordModel.Click = report.Click;
+                            taobaoKeywordModel.Ctr = report.Ctr;
+                            taobaoKeywordModel.Competition = report.Competition;
+                            taobaoKeywordModel.Cvr = report.Cvr;
+                            taobaoKeywordModel.Price = report.Price;
+                            taobaoKeywordModel.AvgPrice = report.AvgPrice;
 
                             // This callback may be null. When it is set, it runs on worker
                             // threads, possibly for several keywords at once.
                             if (singleGetCompleted != null)
                             {
-                                singleGetCompleted(monitor);
+                                singleGetCompleted(report);
                             }
                         }
                     }

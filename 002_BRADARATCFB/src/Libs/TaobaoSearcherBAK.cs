@@ -176,12 +176,12 @@ namespace BRADARA.TCFB.Libs
                 var response = HttpUtils.DownloadString(request);
                 // The text between the page-config marker and the statistics key is cut out and a
                 // closing brace is appended before it is parsed.
-                var jsonArray = StringUtils.SearchString(response.ResponseString, "g_page_config = ", "\"statisticsUrl\"") + "}";
-                var eventDesObj = JsonConvertExt.DeserializeObject(jsonArray) as JArray;
+                var jsonString = StringUtils.SearchString(response.ResponseString, "g_page_config = ", "\"statisticsUrl\"") + "}";
+                var jSource = JsonConvertExt.DeserializeObject(jsonString) as JArray;
                 // If the cut text does not parse to an array, no keywords are reported.
-                if (eventDesObj != null)
+                if (jSource != null)
                 {
-                    foreach (var item in eventDesObj)
+                    foreach (var item in jSource)
                     {
                         // Related-search results carry no item count and a fixed weight of 3,
                         // which is above both area weights.
