@@ -4,8 +4,6 @@
  * control's label, shows an info or error alert depending on the task's Boolean result, and
  * re-enables the control last.
  */
-using BRADARA.Common.Libs;
-
 namespace BRADARA.TCFB
 {
     using System.Web;
