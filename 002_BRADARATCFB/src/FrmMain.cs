@@ -53,8 +53,8 @@ namespace BRADARA.TCFB
         /// Created fresh on each search start; the stop branch of the search button cancels this
         /// instance.
         /// </summary>
-        private CancellationTokenSource cancelTokenSource1;
-        private CancellationTokenSource cancelTokenSource2;
+        private CancellationTokenSource searchCancelTokenSource;
+        private CancellationTokenSource subwayCancelTokenSource;
 
         private System.ComponentModel.IContainer components = null;
         private DSkin.Controls.DSkinTabBar dSkinTabBar1;
@@ -137,7 +137,7 @@ namespace BRADARA.TCFB
             this.dgvTBKeywordsList1.AutoGenerateColumns = false;
             this.dgvTBKeywordsList2.AutoGenerateColumns = false;
             this.dgvTBKeywordsList3.AutoGenerateColumns = false;
-            this.dgvTBKeywordsList1.Rows.CollectionChanged += Rows_CollectionChanged1;
+            this.dgvTBKeywordsList1.Rows.CollectionChanged += dgvTBKeywordsList1_RowsCollectionChanged;
             this.dgvTBKeywordsList2.DataSourceChanged += dgvTBKeywordsList2_DataSourceChanged;
             this.dgvTBKeywordsList3.DataSourceChanged += dgvTBKeywordsList3_DataSourceChanged;
         }
@@ -159,7 +159,7 @@ namespace BRADARA.TCFB
             lblCount2.LabelText = string.Format(lblCount2.LabelTextFormat, dgvTBKeywordsList2.RowCount);
         }
 
-        private void Rows_CollectionChanged1(object sender, System.ComponentModel.CollectionChangeEventArgs e)
+        private void dgvTBKeywordsList1_RowsCollectionChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
         {
             lblCount1.LabelText = string.Format(lblCount1.LabelTextFormat, dgvTBKeywordsList1.RowCount);
         }
@@ -214,7 +214,7 @@ namespace BRADARA.TCFB
             {
                 // Only signals the token; the button stays disabled until the task ends and the
                 // completion handler runs.
-                cancelTokenSource1.Cancel();
+                searchCancelTokenSource.Cancel();
                 btnOneKeySearch.Text = "正在停止";
                 btnOneKeySearch.Enabled = false;
                 zzLoadingWithLabel1.LabelText = "正在停止......";
@@ -251,9 +251,9 @@ namespace BRADARA.TCFB
 
             // The token source must exist before StartNew, because the stop branch cancels this
             // field on the next click.
-            cancelTokenSource1 = new CancellationTokenSource();
+            searchCancelTokenSource = new CancellationTokenSource();
 
-            ZZTask.Factory.StartNew(RunKeywordSearch, cancelTokenSource1.Token).ContinueWith(completion.OnSearchCompleted);
+            ZZTask.Factory.StartNew(RunKeywordSearch, searchCancelTokenSource.Token).ContinueWith(completion.OnSearchCompleted);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace BRADARA.TCFB
             try
             {
                 KeywordListFiltered = KeywordListFiltered.FindAll(IsValidKeyword);
-                KeywordListFiltered = KeywordListFiltered.OrderBy(new Func<TaobaoKeywordModel, int>(SelectGoodsCount)).OrderBy(new Func<TaobaoKeywordModel, int>(SelectWeightLevel)).Distinct(new Func<TaobaoKeywordModel, string>(SelectBidWordKey)).ToList();
+                KeywordListFiltered = KeywordListFiltered.OrderBy(SelectGoodsCount).OrderBy(SelectWeightLevel).Distinct(SelectBidWordKey).ToList();
                 // FindAll and ToList return new lists, so rebinding works without first setting
                 // the source to null.
                 dgvTBKeywordsList2.DataSource = KeywordListFiltered;
@@ -513,9 +513,9 @@ namespace BRADARA.TCFB
                 form.LoadSubwayUserData();
             }
 
-            public void RunSubwayLoginFlow(System.Threading.Tasks.Task t)
+            public void RunMarketAnalysisReport(System.Threading.Tasks.Task t)
             {
-                form.RunSubwayLoginFlow(t);
+                form.RunMarketAnalysisReport(t);
             }
         }
 

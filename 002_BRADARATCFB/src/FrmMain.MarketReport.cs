@@ -76,7 +76,7 @@ namespace BRADARA.TCFB
             {
                 // Cancelling only signals the token; the button stays disabled with the
                 // interrupting caption, so further clicks fall into the ignore branch.
-                this.cancelTokenSource2.Cancel();
+                this.subwayCancelTokenSource.Cancel();
                 this.btnSearchSubway.Text = "正在中断...";
                 this.btnSearchSubway.Enabled = false;
                 this.zzLoadingWithLabel2.LabelText = "正在中断...";
@@ -92,14 +92,14 @@ namespace BRADARA.TCFB
             this.dgvTBKeywordsList3.AlternatingCellBackColor = Color.FromArgb(231, 231, 231);
             this.zzLoadingWithLabel2.LabelText = "正在加载关键词报表...";
             // A fresh token is made for every run, because a token cannot be reset once cancelled.
-            this.cancelTokenSource2 = new CancellationTokenSource();
+            this.subwayCancelTokenSource = new CancellationTokenSource();
 
             // Clearing the user means the controller starts without a user from an earlier run.
             controller.taobaoUser = null;
 
             // The user data load runs on a worker thread, and the login flow runs as its
             // continuation once that load has finished.
-            Task.Factory.StartNew(controller.LoadSubwayUserData).ContinueWith(controller.RunSubwayLoginFlow);
+            Task.Factory.StartNew(controller.LoadSubwayUserData).ContinueWith(controller.RunMarketAnalysisReport);
         }
 
         public TaobaoUser GetLoginTaobaoUser()
@@ -162,10 +162,10 @@ namespace BRADARA.TCFB
             // The glyph currently shown decides the direction, and it is flipped below, so
             // repeated clicks alternate.
             SortOrder sortGlyphDirection = this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection;
-            bool flag = sortGlyphDirection == SortOrder.Ascending;
+            bool isAscending = sortGlyphDirection == SortOrder.Ascending;
             // Maps each column index to the model value it sorts by; only indexes 0 to 4 have an
             // entry.
-            IDictionary<int, Func<TaobaoKeywordModel, object>> dictionary = new Dictionary<int, Func<TaobaoKeywordModel, object>>
+            IDictionary<int, Func<TaobaoKeywordModel, object>> sortMap = new Dictionary<int, Func<TaobaoKeywordModel, object>>
             {
                 {
                     0,
@@ -190,9 +190,8 @@ namespace BRADARA.TCFB
             };
             // The sorted result is copied into a new list and bound as a fresh data source; the
             // stored keyword list keeps its order.
-            this.dgvTBKeywordsList3.DataSource = (from p in this.KeywordListSubway.OrderBy(dictionary[e.ColumnIndex], flag)
-                                                  select p).ToList<TaobaoKeywordModel>();
-            this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (flag ? SortOrder.Descending : SortOrder.Ascending);
+            this.dgvTBKeywordsList3.DataSource = this.KeywordListSubway.OrderBy(sortMap[e.ColumnIndex], isAscending).ToList();
+            this.dgvTBKeywordsList3.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (isAscending ? SortOrder.Descending : SortOrder.Ascending);
         }
 
         public string GetExcelExtensionName()
@@ -241,7 +240,7 @@ namespace BRADARA.TCFB
             // A null or empty field array leaves the field list null rather than empty.
             if (includeFieldNames != null && includeFieldNames.Length > 0)
             {
-                context.fieldNames = ((IEnumerable<string>)includeFieldNames).ToList<string>();
+                context.fieldNames = includeFieldNames.ToList();
             }
             // The export runs on a worker thread and returns a bool; the completion handler
             // receives the finished task.
