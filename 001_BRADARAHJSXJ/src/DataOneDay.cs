@@ -11,13 +11,13 @@ namespace BRADARA.HJSXJ
         public DataOneDay(DateTime day)
         {
             var lang = ApplicationLanguage.Instance;
-            var names = new string[] { lang.wthzt, lang.wtat, lang.wtut, lang.wtst, lang.wttt, lang.wtgt, lang.wthwt };
+            var names = new string[] { lang.Sunday, lang.Monday, lang.Tuesday, lang.Wednesday, lang.Thursday, lang.Friday, lang.Saturday };
             Name = names[(int)day.DayOfWeek] + day.ToString("(MM-dd)");
         }
 
         public DataOneDay()
         {
-            Name = ApplicationLanguage.Instance.wtzjt;
+            Name = ApplicationLanguage.Instance.TotalColumn;
         }
 
         public string Name { get; private set; }

@@ -103,9 +103,9 @@ namespace BRADARA.HJSXJ
 
         private DataTable CreateTable2()
         {
-            var names = new string[] { ApplicationLanguage.Instance.hutp , ApplicationLanguage.Instance.wtat, ApplicationLanguage.Instance.wtut, 
-                ApplicationLanguage.Instance.wtst, ApplicationLanguage.Instance.wttt, ApplicationLanguage.Instance.wtgt, 
-                ApplicationLanguage.Instance.wthwt, ApplicationLanguage.Instance.wthzt, ApplicationLanguage.Instance.wtzjt
+            var names = new string[] { ApplicationLanguage.Instance.DateColumn , ApplicationLanguage.Instance.Monday, ApplicationLanguage.Instance.Tuesday, 
+                ApplicationLanguage.Instance.Wednesday, ApplicationLanguage.Instance.Thursday, ApplicationLanguage.Instance.Friday, 
+                ApplicationLanguage.Instance.Saturday, ApplicationLanguage.Instance.Sunday, ApplicationLanguage.Instance.TotalColumn
             };
 
             var dt = new DataTable();
@@ -116,7 +116,7 @@ namespace BRADARA.HJSXJ
         private DataTable CreateTable1()
         {
             var dt  = new DataTable();
-            dt.Columns.Add(new DataColumn(ApplicationLanguage.Instance.hutp, typeof(string)));
+            dt.Columns.Add(new DataColumn(ApplicationLanguage.Instance.DateColumn, typeof(string)));
 
             // The loop stops before slot 7, so the chart has only the seven day columns.
             for (var i = 0; i < WeekDaysPlus.Length - 1; i ++ )
@@ -137,7 +137,7 @@ namespace BRADARA.HJSXJ
             for (var i = 23; i >= 0; i--)
             {
                 var dr = dt.NewRow();
-                dr[0] = string.Format(ApplicationLanguage.Instance.smui, i , (i == 23) ? 00 : i + 1);
+                dr[0] = string.Format(ApplicationLanguage.Instance.HourRangeFormat, i , (i == 23) ? 00 : i + 1);
                 for (var j = 0; j < WeekDaysPlus.Length; j++)
                 {
                     dr[j + 1] = WeekDaysPlus[j].Datas[i];
@@ -145,7 +145,7 @@ namespace BRADARA.HJSXJ
                 dt.Rows.Add(dr);
             }
             var drr = dt.NewRow();
-            drr[0] = ApplicationLanguage.Instance.smdm;
+            drr[0] = ApplicationLanguage.Instance.TotalRow;
             // Each slot's counts are summed over all hours, so under slot 7 this gives the week's
             // total.
             for (var j = 0; j < WeekDaysPlus.Length; j++)
@@ -167,7 +167,7 @@ namespace BRADARA.HJSXJ
             for (var i = 0; i < 24; i ++ )
             {
                 var dr = dt.NewRow();
-                dr[0] = string.Format(ApplicationLanguage.Instance.zamb, i + 1);
+                dr[0] = string.Format(ApplicationLanguage.Instance.ChartHourFormat, i + 1);
 
                 for(var j = 0; j < WeekDaysPlus.Length - 1; j ++)
                 {
