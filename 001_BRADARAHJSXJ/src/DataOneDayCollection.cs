@@ -101,7 +101,7 @@ namespace BRADARA.HJSXJ
             }
         }
 
-        private DataTable CreateTable2()
+        private DataTable CreateGridTable()
         {
             var names = new string[] { ApplicationLanguage.Instance.DateColumn , ApplicationLanguage.Instance.Monday, ApplicationLanguage.Instance.Tuesday, 
                 ApplicationLanguage.Instance.Wednesday, ApplicationLanguage.Instance.Thursday, ApplicationLanguage.Instance.Friday, 
@@ -113,7 +113,7 @@ namespace BRADARA.HJSXJ
             return dt;
         }
 
-        private DataTable CreateTable1()
+        private DataTable CreateChartTable()
         {
             var dt  = new DataTable();
             dt.Columns.Add(new DataColumn(ApplicationLanguage.Instance.DateColumn, typeof(string)));
@@ -130,7 +130,7 @@ namespace BRADARA.HJSXJ
         public DataTable GenerateDataTable()
         {
             GeneratePlusColumn();
-            var dt = CreateTable2();
+            var dt = CreateGridTable();
 
             // Rows run from hour 23 down to 0, and the label's second value wraps to 0 after 23: i
             // = 23 gives 23 and 0.
@@ -161,7 +161,7 @@ namespace BRADARA.HJSXJ
         public DataTable GenerateDataChart()
         {
             GeneratePlusColumn();
-            var dt = CreateTable1();
+            var dt = CreateChartTable();
 
             // Here the hours run upward, labelled 1 to 24.
             for (var i = 0; i < 24; i ++ )
