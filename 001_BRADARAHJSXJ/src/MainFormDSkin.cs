@@ -71,7 +71,7 @@ namespace BRADARA.HJSXJ
         private Panel panelContent;
         private Panel panel1;
         private ImageButton btnMax;
-        private ImageButton btnRetore;
+        private ImageButton btnRestore;
         private SearchControl searchControl1;
         private ImageControl picLoading;
         private Panel panelBottom;
@@ -160,17 +160,17 @@ namespace BRADARA.HJSXJ
 
         private void btnMax_Click(object sender, EventArgs e)
         {
-            // Exactly one of btnMax and btnRetore is visible at a time, matching the state being
+            // Exactly one of btnMax and btnRestore is visible at a time, matching the state being
             // set.
             btnMax.Visible = false;
-            btnRetore.Visible = true;
+            btnRestore.Visible = true;
             this.WindowState = FormWindowState.Maximized;
         }
 
-        private void btnRetore_Click(object sender, EventArgs e)
+        private void btnRestore_Click(object sender, EventArgs e)
         {
             btnMax.Visible = true;
-            btnRetore.Visible = false;
+            btnRestore.Visible = false;
             this.WindowState = FormWindowState.Normal;
         }
 
@@ -375,7 +375,7 @@ namespace BRADARA.HJSXJ
             this.panelHeader = new Panel();
             this.btnMin = new ImageButton();
             this.panel1 = new Panel();
-            this.btnRetore = new ImageButton();
+            this.btnRestore = new ImageButton();
             this.btnMax = new ImageButton();
             this.label1 = new Label();
             this.pictureBox1 = new PictureBox();
@@ -390,7 +390,7 @@ namespace BRADARA.HJSXJ
             this.panelHeader.SuspendLayout();
             ((ISupportInitialize)(this.btnMin)).BeginInit();
             this.panel1.SuspendLayout();
-            ((ISupportInitialize)(this.btnRetore)).BeginInit();
+            ((ISupportInitialize)(this.btnRestore)).BeginInit();
             ((ISupportInitialize)(this.btnMax)).BeginInit();
             ((ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((ISupportInitialize)(this.btnClose)).BeginInit();
@@ -667,7 +667,7 @@ namespace BRADARA.HJSXJ
             // panel1
             // 
             this.panel1.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            this.panel1.Controls.Add(this.btnRetore);
+            this.panel1.Controls.Add(this.btnRestore);
             this.panel1.Controls.Add(this.btnMax);
             this.panel1.Location = new Point(930, 0);
             this.panel1.Margin = new Padding(0);
@@ -676,21 +676,21 @@ namespace BRADARA.HJSXJ
             this.panel1.TabIndex = 8;
             this.panel1.Visible = false;
             // 
-            // btnRetore
+            // btnRestore
             // 
-            this.btnRetore.BgImageHover = Resources.main_restore_h;
-            this.btnRetore.BgImageNormal = Resources.main_restore_n;
-            this.btnRetore.BgImagePressed = Resources.main_restore_p;
-            this.btnRetore.BgImageUnEnabled = null;
-            this.btnRetore.Image = Resources.main_restore_n;
-            this.btnRetore.Location = new Point(0, 0);
-            this.btnRetore.Margin = new Padding(0);
-            this.btnRetore.Name = "btnRetore";
-            this.btnRetore.Size = new Size(35, 30);
-            this.btnRetore.TabIndex = 1;
-            this.btnRetore.TabStop = false;
-            this.btnRetore.Visible = false;
-            this.btnRetore.Click += new EventHandler(this.btnRetore_Click);
+            this.btnRestore.BgImageHover = Resources.main_restore_h;
+            this.btnRestore.BgImageNormal = Resources.main_restore_n;
+            this.btnRestore.BgImagePressed = Resources.main_restore_p;
+            this.btnRestore.BgImageUnEnabled = null;
+            this.btnRestore.Image = Resources.main_restore_n;
+            this.btnRestore.Location = new Point(0, 0);
+            this.btnRestore.Margin = new Padding(0);
+            this.btnRestore.Name = "btnRestore";
+            this.btnRestore.Size = new Size(35, 30);
+            this.btnRestore.TabIndex = 1;
+            this.btnRestore.TabStop = false;
+            this.btnRestore.Visible = false;
+            this.btnRestore.Click += new EventHandler(this.btnRestore_Click);
             // 
             // btnMax
             // 
@@ -780,7 +780,7 @@ namespace BRADARA.HJSXJ
             this.panelHeader.PerformLayout();
             ((ISupportInitialize)(this.btnMin)).EndInit();
             this.panel1.ResumeLayout(false);
-            ((ISupportInitialize)(this.btnRetore)).EndInit();
+            ((ISupportInitialize)(this.btnRestore)).EndInit();
             ((ISupportInitialize)(this.btnMax)).EndInit();
             ((ISupportInitialize)(this.pictureBox1)).EndInit();
             ((ISupportInitialize)(this.btnClose)).EndInit();
