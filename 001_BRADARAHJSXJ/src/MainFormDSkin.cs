@@ -101,7 +101,7 @@ namespace BRADARA.HJSXJ
 
         #endregion 构造函数
 
-        private void layoutHeader_MouseDown(object sender, MouseEventArgs e)
+        private void panelHeader_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -113,7 +113,7 @@ namespace BRADARA.HJSXJ
             }
         }
 
-        private void layoutHeader_MouseMove(object sender, MouseEventArgs e)
+        private void panelHeader_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.leftFlag)
             {
@@ -125,7 +125,7 @@ namespace BRADARA.HJSXJ
             }
         }
 
-        private void layoutHeader_MouseUp(object sender, MouseEventArgs e)
+        private void panelHeader_MouseUp(object sender, MouseEventArgs e)
         {
             if (this.leftFlag)
             {
@@ -644,9 +644,9 @@ namespace BRADARA.HJSXJ
             this.panelHeader.Name = "panelHeader";
             this.panelHeader.Size = new Size(1000, 37);
             this.panelHeader.TabIndex = 0;
-            this.panelHeader.MouseDown += new MouseEventHandler(this.layoutHeader_MouseDown);
-            this.panelHeader.MouseMove += new MouseEventHandler(this.layoutHeader_MouseMove);
-            this.panelHeader.MouseUp += new MouseEventHandler(this.layoutHeader_MouseUp);
+            this.panelHeader.MouseDown += new MouseEventHandler(this.panelHeader_MouseDown);
+            this.panelHeader.MouseMove += new MouseEventHandler(this.panelHeader_MouseMove);
+            this.panelHeader.MouseUp += new MouseEventHandler(this.panelHeader_MouseUp);
             // 
             // btnMin
             // 
