@@ -73,13 +73,13 @@ namespace BRADARA.HJSXJ.UserControls
             }    
         }
 
-        public void CustomBindingData(DataOneDayCollection daysDataCollction)
+        public void CustomBindingData(DataOneDayCollection daysDataCollection)
         {
             // A null collection leaves both views showing their previous data.
-            if (daysDataCollction != null)
+            if (daysDataCollection != null)
             {
-                BindingDataGridView(daysDataCollction.GenerateDataTable());
-                BindingChart(daysDataCollction.GenerateDataChart());
+                BindingDataGridView(daysDataCollection.GenerateDataTable());
+                BindingChart(daysDataCollection.GenerateDataChart());
             }
         }
 

@@ -27,7 +27,7 @@ namespace BRADARA.HJSXJ.UserControls
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MaskLayerControl(int Alpha, bool showLoadingImage)
+		public MaskLayerControl(int alpha, bool showLoadingImage)
 		{
 			_transparentBG = true;
 			_alpha = 125;
@@ -37,7 +37,7 @@ namespace BRADARA.HJSXJ.UserControls
 			// CreateControl asks for the window to be created now, and that is when the
 			// CreateParams style below is read.
 			CreateControl();
-			_alpha = Alpha;
+			_alpha = alpha;
 			if (showLoadingImage)
 			{
 				PictureBox pictureBox1 = new PictureBox();
