@@ -159,13 +159,13 @@ namespace BRADARA.HJSXJ
 			// Adds 28800 seconds (eight hours) to the timestamp, then converts seconds to 100-ns
 			// ticks from the epoch. For example, 0 gives 1970-01-01 08:00 whatever the machine's
 			// time zone is.
-			return new DateTime((timeStamp + 28800) * 10000000 + BaseTime.Ticks);
+			return new DateTime((timeStamp + 28800) * TimeSpan.TicksPerSecond + BaseTime.Ticks);
 		}
 		public static long FromDateTime(DateTime dateTime)
 		{
 			// Inverse of FromUnixTime, with sub-second ticks truncated by the integer division:
 			// 1970-01-01 08:00:00.9 gives 0.
-			return (dateTime.Ticks - BaseTime.Ticks) / 10000000 - 28800;
+			return (dateTime.Ticks - BaseTime.Ticks) / TimeSpan.TicksPerSecond - 28800;
 		}
 	}
 }
