@@ -69,8 +69,7 @@ namespace BRADARA.HJSXJ.UserControls
 				// Page numbers start at 1: page 3 with size 10 skips 20 and takes rows 21 to 30,
 				// and with 25 items it yields 5 rows. ToList copies the slice, so later changes to
 				// the source list appear only after rebinding.
-				BindingList<DataUpDown> dataSource = new BindingList<DataUpDown>(SourcesDatas.Skip((pageindex - 1) * pagesize).Take(pagesize).ToList());
-				dataGridView1.DataSource = dataSource;
+				dataGridView1.DataSource = new BindingList<DataUpDown>(SourcesDatas.Skip((pageindex - 1) * pagesize).Take(pagesize).ToList());
 			}
 		}
 

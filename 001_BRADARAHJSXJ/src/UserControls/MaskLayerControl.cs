@@ -46,8 +46,7 @@ namespace BRADARA.HJSXJ.UserControls
 				pictureBox1.Name = "PictureBox1";
 				pictureBox1.Size = new System.Drawing.Size(48, 48);
 				pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
-				System.Drawing.Point location = new System.Drawing.Point(Location.X + (Width - pictureBox1.Width) / 2, Location.Y + (Height - pictureBox1.Height) / 2);
-				pictureBox1.Location = location;
+				pictureBox1.Location = new System.Drawing.Point(Location.X + (Width - pictureBox1.Width) / 2, Location.Y + (Height - pictureBox1.Height) / 2);
 				// Anchor None keeps the picture at the same relative position when the mask is
 				// resized, so it stays near the middle.
 				pictureBox1.Anchor = AnchorStyles.None;
