@@ -190,7 +190,7 @@ namespace BRADARA.Common.FormsAlert
         /// 设置图片样式
         /// </summary>
         /// <param name="icon">MessageBoxIcon图片样式</param>
-        public void SetPicutures(MessageBoxPicture icon)
+        public void SetPictures(MessageBoxPicture icon)
         {
             // The index follows the order of picMsgIcon.Images set in InitializeComponent:
             // information, OK, question, warning, error. Reordering that array changes which icon
@@ -237,7 +237,7 @@ namespace BRADARA.Common.FormsAlert
             //设置按钮样式
             this.SetButtons(this.MessageBoxButtons);
             //设置图片样式
-            this.SetPicutures(this.MessageBoxPicture);
+            this.SetPictures(this.MessageBoxPicture);
 
             // Repaints at once so the caption, message, buttons and icon changed above are drawn
             // together.

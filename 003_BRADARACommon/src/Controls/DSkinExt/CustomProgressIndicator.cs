@@ -15,10 +15,10 @@ namespace BRADARA.Common.Controls.DSkinExt
         {
             base.OnLayeredPaint(e);
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            e.Graphics.FillPath(new SolidBrush(ForeColor), GenerateShap(Size, 5));
+            e.Graphics.FillPath(new SolidBrush(ForeColor), GenerateShape(Size, 5));
         }
 
-        GraphicsPath GenerateShap(Size size, int sub)
+        GraphicsPath GenerateShape(Size size, int sub)
         {
             GraphicsPath path = new GraphicsPath(FillMode.Alternate);
             path.AddEllipse(0, 0, size.Width, size.Height);

@@ -77,14 +77,14 @@ namespace BRADARA.Common.Controls.DSkinExt
 					// A new args object is made for each attempt; if any subscriber sets Cancel,
 					// the change stops before the field, the image or OnCheckedChanged are
 					// touched.
-					CancelEventArgs cancle = new CancelEventArgs();
+					CancelEventArgs cancel = new CancelEventArgs();
 
 					if (OnCheckedChanging != null)
 					{
-						OnCheckedChanging(this, cancle);
+						OnCheckedChanging(this, cancel);
 					}
 
-					if (cancle.Cancel) return;
+					if (cancel.Cancel) return;
 
 
 					this._Checked = value;

@@ -231,7 +231,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 				e.Graphics.DrawImage(BackgroundCacheImage, new Point(0, 0));
 
 				//运动层
-				Image lines = GenereateFrame(angle, CompleteColor,
+				Image lines = GenerateFrame(angle, CompleteColor,
 					new Size(Width, Height), Padding, (int)LineWidth);
 				// The arc frame covers the whole control and gets LineWidth cut to an int, so 1.5
 				// draws a 1-pixel arc; each frame is disposed right after it is drawn.
@@ -383,7 +383,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 		/// <param name="padding"></param>
 		/// <param name="line"></param>
 		/// <returns></returns>
-		private Bitmap GenereateFrame(int angle, Color color, Size size, Padding padding, int line)
+		private Bitmap GenerateFrame(int angle, Color color, Size size, Padding padding, int line)
 		{
 			//创建预设背景图
 			Bitmap Btmp = new Bitmap(size.Width, size.Height);

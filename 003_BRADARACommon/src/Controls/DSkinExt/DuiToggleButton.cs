@@ -26,7 +26,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 		/// </summary>
 		private Image NormalCache;
 
-		private Image HoverCahce;
+		private Image HoverCache;
 
 		private Image PressedCache;
 
@@ -165,7 +165,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 		{
 			base.OnMouseEnter(e);
 			this.Cursor = Cursors.Arrow;
-			base.BackgroundImage = this.HoverCahce;
+			base.BackgroundImage = this.HoverCache;
 			this.ForeColor = this.HoverColor;
 		}
 
@@ -182,7 +182,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 			// Toggling before the hover image is set lets the freshly rebuilt shape appear at
 			// once.
 			this.IsChecked = !this._IsChecked;
-			base.BackgroundImage = this.HoverCahce;
+			base.BackgroundImage = this.HoverCache;
 			this.ForeColor = this.HoverColor;
 		}
 
@@ -203,7 +203,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 			}
 			if (isCache || string.IsNullOrEmpty(property))
 			{
-				this.HoverCahce = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
+				this.HoverCache = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 				this.PressedCache = DuiGrayImageHelper.CreatePolygon(this.PressedColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 				this.NormalCache = DuiGrayImageHelper.CreatePolygon((!this.IsChecked) ? this.NormalColor : this.CheckedColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 				isCache = false;
@@ -214,7 +214,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 			{
 				if (name == "HoverColor")
 				{
-					this.HoverCahce = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
+					this.HoverCache = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 					return;
 				}
 				if (name == "PressedColor")
