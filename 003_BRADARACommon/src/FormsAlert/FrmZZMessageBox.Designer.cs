@@ -236,9 +236,9 @@ namespace BRADARA.Common.FormsAlert
             this.ShowShadow = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "提示";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAlertInfo_FormClosing);
-            this.Load += new System.EventHandler(this.FrmAlertInfo_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmAlertInfo_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmZZMessageBox_FormClosing);
+            this.Load += new System.EventHandler(this.FrmZZMessageBox_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmZZMessageBox_KeyDown);
             this.dSkinPanel1.ResumeLayout(false);
             this.pnlBottom.ResumeLayout(false);
             this.ResumeLayout(false);

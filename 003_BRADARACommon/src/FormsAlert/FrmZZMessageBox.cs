@@ -71,13 +71,13 @@ namespace BRADARA.Common.FormsAlert
             SetButtons(buttons);
             SetIcon(icon);
         }
-        private void FrmAlertInfo_Load(object sender, EventArgs e)
+        private void FrmZZMessageBox_Load(object sender, EventArgs e)
         {
         }
-        private void FrmAlertInfo_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmZZMessageBox_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
-        private void FrmAlertInfo_KeyDown(object sender, KeyEventArgs e)
+        private void FrmZZMessageBox_KeyDown(object sender, KeyEventArgs e)
         {
             // The form receives this key even when a button has focus, because the designer turns
             // on KeyPreview.

@@ -41,7 +41,7 @@ namespace BRADARA.Common.FormsBase
             // Saving on the minimize click records the state while the window is still normal or
             // maximized, before minimizing changes it.
             this.MinBox.MouseClick += new System.EventHandler<DSkin.Forms.SystemButtonMouseClickEventArgs>(this.MinBox_MouseClick);
-            this.Resize += new System.EventHandler(this.BaseSoftForm_Resize);
+            this.Resize += new System.EventHandler(this.BaseDSkinForm_Resize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,7 +52,7 @@ namespace BRADARA.Common.FormsBase
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BaseSoftForm_Resize(object sender, System.EventArgs e)
+        private void BaseDSkinForm_Resize(object sender, System.EventArgs e)
         {
             // Skipping the Minimized case keeps the saved values from being overwritten with the
             // minimized state, so a maximized window stays recorded as Maximized.

@@ -18,10 +18,10 @@ namespace BRADARA.Common.FormsBase
         public BaseMainForm()
         {
             InitializeComponent();
-            this.Activated += new EventHandler(this.BaseSoftForm_Activated);
+            this.Activated += new EventHandler(this.BaseMainForm_Activated);
         }
 
-        void BaseSoftForm_Activated(object sender, EventArgs e)
+        void BaseMainForm_Activated(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms)
             {

@@ -53,16 +53,16 @@ namespace BRADARA.Common.FormsCommon
                 return string.IsNullOrEmpty(this.url) ? TAOBAO_LOGIN_URL : this.url;
             }
         }
-        private TaobaoLoginReferer fx;
+        private TaobaoLoginReferer referer;
         public TaobaoLoginReferer TaobaoLoginReferer
         {
             set
             {
-                this.fx = value;
+                this.referer = value;
             }
             get
             {
-                return this.fx;
+                return this.referer;
             }
         }
 

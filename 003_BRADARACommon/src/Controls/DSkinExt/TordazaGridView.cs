@@ -546,16 +546,16 @@ namespace BRADARA.Common.Controls.DSkinExt
 
         public void DataBinding()
         {
-            DataTable dgv_Soure = null;
-            System.Collections.IList dgv_Soure2 = null;
+            DataTable sourceTable = null;
+            System.Collections.IList sourceList = null;
             // A DataTable takes precedence. The IList cast is tried only when the source is not a
             // table.
-            dgv_Soure = this.DataSource as System.Data.DataTable;
-            if (dgv_Soure == null)
+            sourceTable = this.DataSource as System.Data.DataTable;
+            if (sourceTable == null)
             {
-                dgv_Soure2 = this.DataSource as System.Collections.IList;
+                sourceList = this.DataSource as System.Collections.IList;
             }
-            if (dgv_Soure == null && dgv_Soure2 == null)
+            if (sourceTable == null && sourceList == null)
             {
                 // An unsupported or null DataSource leaves the existing rows untouched.
                 return;
@@ -570,18 +570,18 @@ namespace BRADARA.Common.Controls.DSkinExt
                 _NotifySource.OnListItemPropertyChanged -= TordazaGridView_OnListItemPropertyChanged;
                 _NotifySource.OnListItemAdd -= TordazaGridView_OnListItemAdd;
             }
-            _NotifySource = dgv_Soure2 as INotifyBindingData;
-            if (dgv_Soure != null)
+            _NotifySource = sourceList as INotifyBindingData;
+            if (sourceTable != null)
             {
                 this.CreateHeadRow();
                 
-                foreach (System.Data.DataRow drv in dgv_Soure.Rows)
+                foreach (System.Data.DataRow drv in sourceTable.Rows)
                 {
                     TordazaGridViewRow viewRow = this.NewRow();
                     viewRow.OnSelectedChanged += viewRow_OnSelectedChanged;
                     // Cells are filled by column position, not by name; table columns beyond the
                     // row's cells are left out.
-                    for (int i = 0; i < dgv_Soure.Columns.Count && i < viewRow.Count; i++)
+                    for (int i = 0; i < sourceTable.Columns.Count && i < viewRow.Count; i++)
                     {
                         viewRow[i].SetValue(drv[i].ToString());
                     }
@@ -590,18 +590,18 @@ namespace BRADARA.Common.Controls.DSkinExt
 
                 }
             }
-            else if (dgv_Soure2 != null)
+            else if (sourceList != null)
             {
                 // For lists that report changes, the grid subscribes to item additions and
                 // property changes. The subscription is made before the rows are built, and the
                 // previous list's subscription was released above.
-                if (dgv_Soure2 is INotifyBindingData)
+                if (sourceList is INotifyBindingData)
                 {
-                    (dgv_Soure2 as INotifyBindingData).OnListItemPropertyChanged += TordazaGridView_OnListItemPropertyChanged;
-                    (dgv_Soure2 as INotifyBindingData).OnListItemAdd += TordazaGridView_OnListItemAdd;
+                    (sourceList as INotifyBindingData).OnListItemPropertyChanged += TordazaGridView_OnListItemPropertyChanged;
+                    (sourceList as INotifyBindingData).OnListItemAdd += TordazaGridView_OnListItemAdd;
                 }
                 this.CreateHeadRow();
-                foreach (object drv in dgv_Soure2)
+                foreach (object drv in sourceList)
                 {
                     this.AddNewRow(drv);
                 }
@@ -976,11 +976,11 @@ namespace BRADARA.Common.Controls.DSkinExt
             this.Text = text;
             if (this.Controls.Count == 0)
                 return false;
-            DuiLabel cbxTmp = this.Controls[0] as DuiLabel;
-            if (cbxTmp != null)
+            DuiLabel label = this.Controls[0] as DuiLabel;
+            if (label != null)
             {
-                cbxTmp.Text = text;
-                cbxTmp.ToolTip = text;
+                label.Text = text;
+                label.ToolTip = text;
                 if (this._cellValueChanged != null)
                 {
                     this._cellValueChanged(this, new EventArgs());
