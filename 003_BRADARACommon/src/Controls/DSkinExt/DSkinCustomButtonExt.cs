@@ -75,7 +75,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 // This is a reference comparison: assigning the same Image object again skips the
                 // repaint and the event, but a different object with identical pixels still
                 // triggers both.
-                if ((object)this._BackgroundNormal != (object)value)
+                if (this._BackgroundNormal != value)
                 {
                     this._BackgroundNormal = value;
                     this.PropertyChanged(nameof(BackgroundNormal));
@@ -255,7 +255,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (SizeF)this._TextInnerPadding;
+                return this._TextInnerPadding;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -323,7 +323,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 do
                 {
                     previous = current;
-                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine((Delegate)previous, (Delegate)value);
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChangedHandler, combined, previous);
                 }
                 while (!((object)current == (object)previous));
@@ -338,7 +338,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 do
                 {
                     previous = current;
-                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove((Delegate)previous, (Delegate)value);
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChangedHandler, combined, previous);
                 }
                 while (!((object)current == (object)previous));
@@ -382,7 +382,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             // The event is raised after the visual update, so handlers already see the new
             // BackColor and ForeColor.
             if (this.propertyChangedHandler != null)
-                this.propertyChangedHandler((object)this, new PropertyChangedEventArgs(prop));
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(prop));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnLayeredPaint(PaintEventArgs e)
@@ -391,19 +391,19 @@ namespace BRADARA.Common.Controls.DSkinExt
             // Example: Width 120, Height 36, text measured at 60 by 18 and TextInnerPadding (4, 0)
             // give x = 30 + 4 = 34 and y = 9.
             SizeF textSize = e.Graphics.MeasureString(this.Text, this.Font);
-            float centerX = ((float)this.Width - textSize.Width) / 2.0f;
+            float centerX = (this.Width - textSize.Width) / 2.0f;
             float x = centerX + this.TextInnerPadding.Width;
             // A negative sum, from text wider than the control or a negative padding, is clamped
             // so drawing starts at the left edge; the y check below does the same for the top.
-            if ((double)x < 0.0)
+            if (x < 0.0)
                 x = 0.0f;
-            float centerY = ((float)this.Height - textSize.Height) / 2.0f;
+            float centerY = (this.Height - textSize.Height) / 2.0f;
             float y = centerY + this.TextInnerPadding.Height;
-            if ((double)y <= 0.0)
+            if (y <= 0.0)
                 y = 0.0f;
             // The text is drawn with alpha 254 and ForeColor's red, green and blue, whatever alpha
             // ForeColor itself has.
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(254, (int)this.ForeColor.R, (int)this.ForeColor.G, (int)this.ForeColor.B))) e.Graphics.DrawString(this.Text, this.Font, brush, new PointF(x, y));
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(254, this.ForeColor.R, this.ForeColor.G, this.ForeColor.B))) e.Graphics.DrawString(this.Text, this.Font, brush, new PointF(x, y));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseEnter(EventArgs e)
@@ -459,7 +459,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 }
                 else
                 {
-                    this.BackgroundImage = (Image)null;
+                    this.BackgroundImage = null;
                     this.BackColor = this.NormalColor;
                 }
                 this.ForeColor = this.DisabledColor;
@@ -480,7 +480,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                         }
                         else
                         {
-                            this.BackgroundImage = (Image)null;
+                            this.BackgroundImage = null;
                             this.BackColor = this.HoverColor;
                         }
                         this.ForeColor = this.ForegroundHover;
@@ -493,7 +493,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                         }
                         else
                         {
-                            this.BackgroundImage = (Image)null;
+                            this.BackgroundImage = null;
                             this.BackColor = this.PressedColor;
                         }
                         this.ForeColor = this.ForegroundPressed;
@@ -506,7 +506,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                         }
                         else
                         {
-                            this.BackgroundImage = (Image)null;
+                            this.BackgroundImage = null;
                             this.BackColor = this.NormalColor;
                         }
                         this.ForeColor = this.ForegroundNormal;
@@ -530,7 +530,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             {
                 // Undefined values, such as an integer cast outside the enum, are ignored without
                 // an exception.
-                if (!Enum.IsDefined(typeof(DialogResult), (object)value))
+                if (!Enum.IsDefined(typeof(DialogResult), value))
                     return;
                 this.myDialogResult = value;
             }

@@ -51,12 +51,12 @@ namespace BRADARA.Common.Controls.DSkinExt
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (SizeF)this._TextInnerPadding;
+                return this._TextInnerPadding;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((SizeF)this._TextInnerPadding != value)
+                if (this._TextInnerPadding != value)
                 {
                     this._TextInnerPadding = value;
                     this.PropertyChanged(nameof(TextInnerPadding));
@@ -103,7 +103,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             if (this.ForeColor.A == 255)
             {
                 brush.Dispose();
-                brush = new SolidBrush(Color.FromArgb(254, (int)this.ForeColor.R, (int)this.ForeColor.G, (int)this.ForeColor.B));
+                brush = new SolidBrush(Color.FromArgb(254, this.ForeColor.R, this.ForeColor.G, this.ForeColor.B));
             }
             Point point = new Point((int)this.TextInnerPadding.Width, (int)this.TextInnerPadding.Height);
             SizeF textSize = e.Graphics.MeasureString(this.Text, this.Font);
@@ -128,7 +128,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                     if (charArray.Length - i < count)
                         count = charArray.Length - i;
 
-                    e.Graphics.DrawString(new string(charArray, i, count), this.Font, (Brush)brush, (PointF)point);
+                    e.Graphics.DrawString(new string(charArray, i, count), this.Font, brush, point);
                     point = new Point(point.X, (int)(point.Y + LineHeight));
                 }
             }
@@ -139,7 +139,7 @@ namespace BRADARA.Common.Controls.DSkinExt
                 // below the top padding.
                 this.Width = (int)Math.Ceiling(textSize.Width);
                 this.Height = (int)Math.Ceiling(textSize.Height);
-                e.Graphics.DrawString(this.Text, this.Font, (Brush)brush, (float)point.X, (float)(point.Y + 2 + (this.Height - textSize.Height) / 2.0f));
+                e.Graphics.DrawString(this.Text, this.Font, brush, point.X, point.Y + 2 + (this.Height - textSize.Height) / 2.0f);
             }
             brush.Dispose();
         }

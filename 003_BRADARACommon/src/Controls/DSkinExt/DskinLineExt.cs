@@ -37,7 +37,7 @@ namespace BRADARA.Common.Controls.DSkinExt
             this._StartPoint = new PointF(0, 50);
             this._EndPoint = new PointF(100, 50);
             this.PointFs = new PointF[4];
-            this.components = (IContainer)null;
+            this.components = null;
             this.InitializeComponent();
         }
 

@@ -23,7 +23,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 			// Subtracting 1 keeps the right and bottom edges on the surface, so a 100x50 panel
 			// with no padding gets a 99x49 ellipse starting at (0,0).
 			e.Graphics.FillEllipse(new SolidBrush(ForeColor), new RectangleF(Padding.Left, Padding.Top,
-				Width - 1 - Padding.Left - Padding.Right, (float)(Height - 1 - Padding.Top - Padding.Bottom)));
+				Width - 1 - Padding.Left - Padding.Right, Height - 1 - Padding.Top - Padding.Bottom));
 		}
 	}
 }

@@ -358,8 +358,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			//绘制小圆
 			//画笔位置
-			Painter.FillEllipse(Brush.Brush, new RectangleF((float)ownAn / 2 + Padding.Left
-				, (float)ownAn / 2 + Padding.Top, An, An));
+			Painter.FillEllipse(Brush.Brush, new RectangleF(ownAn / 2 + Padding.Left
+				, ownAn / 2 + Padding.Top, An, An));
 			//小圆半径
 			ballR = ownAn / 3;
 
@@ -401,8 +401,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			//画刷
 			LinearGradientBrush Brush = new LinearGradientBrush(
-				new PointF(-(float)Rect.Width / 10, (float)Rect.Height),
-				new PointF((float)Rect.Width, -(float)Rect.Height / 10),
+				new PointF(-Rect.Width / 10, Rect.Height),
+				new PointF(Rect.Width, -Rect.Height / 10),
 				Color.Transparent, color);
 			//画笔
 			Pen Pen = new Pen(Brush, line);
