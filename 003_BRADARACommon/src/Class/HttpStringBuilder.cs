@@ -66,8 +66,7 @@ namespace BRADARA.Common.Class
                 {
                     if (p.CanRead)
                     {
-                        object[] index = null;
-                        object o = p.GetValue(postObject, index);
+                        object o = p.GetValue(postObject, null);
                         if (o != null)
                         {
                             _dictionary.Add(p.Name.ToLower(), o);
@@ -102,9 +101,8 @@ namespace BRADARA.Common.Class
         {
             StringBuilder sb = new StringBuilder();
             List<string> tempKeys = new List<string>();
-            foreach (string temp in _dictionary.Keys)
+            foreach (string key in _dictionary.Keys)
             {
-                string key = temp;
                 tempKeys.Add(key);
             }
             // Keys are sorted with the default string comparer, so the sign does not depend on
@@ -113,9 +111,8 @@ namespace BRADARA.Common.Class
             // sign and fs are left out of the signed text, which lets "sign" be hashed before it
             // is inserted.
             List<string> ignoreSignParams = new List<string> { "sign", "fs" };
-            foreach (string t in tempKeys)
+            foreach (string key in tempKeys)
             {
-                string key = t;
                 if (ignoreSignParams.Contains(key))
                 {
                     continue;
@@ -178,8 +175,7 @@ namespace BRADARA.Common.Class
             }
             AppendSystemParams();
             _dictionary.Add("sign", GetSignString());
-            string json = JsonConvertExt.SerializeObject(_dictionary);
-            return json;
+            return JsonConvertExt.SerializeObject(_dictionary);
         }
     }
 }

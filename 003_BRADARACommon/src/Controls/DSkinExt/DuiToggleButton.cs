@@ -209,20 +209,19 @@ namespace BRADARA.Common.Controls.DSkinExt
 				isCache = false;
 				return;
 			}
-			string name;
-			if ((name = property) != null)
+			if (property != null)
 			{
-				if (name == "HoverColor")
+				if (property == "HoverColor")
 				{
 					this.HoverCache = DuiGrayImageHelper.CreatePolygon(this.HoverColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 					return;
 				}
-				if (name == "PressedColor")
+				if (property == "PressedColor")
 				{
 					this.PressedCache = DuiGrayImageHelper.CreatePolygon(this.PressedColor, base.Width, base.Height, (!this.IsChecked) ? this.PolygonPoints : this.CheckedPolygonPoints);
 					return;
 				}
-				if (!(name == "NormalColor"))
+				if (!(property == "NormalColor"))
 				{
 					return;
 				}
