@@ -212,7 +212,7 @@ namespace BRADARA.Common.CEFExt
         /// caller cannot tell a failure from an empty page.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string GetSourceAsync()
+        private string GetSource()
         {
             try
             {
@@ -237,7 +237,7 @@ namespace BRADARA.Common.CEFExt
         {
             Task.Factory.StartNew(() =>
             {
-                var result = GetSourceAsync();
+                var result = GetSource();
                 getSourceCompleted(result);
             });
         }

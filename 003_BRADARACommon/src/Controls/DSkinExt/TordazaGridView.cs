@@ -955,8 +955,8 @@ namespace BRADARA.Common.Controls.DSkinExt
             };
             // This adds top and bottom padding to roughly center the text vertically. For example,
             // a 20-pixel label in a 30-pixel cell gets (30-20)/2-2 = 3 pixels each side.
-            int iTmp = (this.Height - label.Height) / 2 - 2;
-            label.TextInnerPadding = new Padding(0, iTmp, 0, iTmp);
+            int verticalPadding = (this.Height - label.Height) / 2 - 2;
+            label.TextInnerPadding = new Padding(0, verticalPadding, 0, verticalPadding);
             label.Height = this.Height;
             label.Text = this.Text;
             label.AutoEllipsis = true;
