@@ -11,7 +11,6 @@ using System.Linq;
 using System.Collections;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using System.Linq.Expressions;
 
 namespace BRADARA.Common.Class
 {
