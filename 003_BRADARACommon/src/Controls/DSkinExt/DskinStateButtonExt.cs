@@ -231,7 +231,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 				e.Graphics.DrawImage(BackgroundCacheImage, new Point(0, 0));
 
 				//运动层
-				Image lines = GenereateFrame(angle, CompleteColor,
+				Image lines = GenerateFrame(angle, CompleteColor,
 					new Size(Width, Height), Padding, (int)LineWidth);
 				// The arc frame covers the whole control and gets LineWidth cut to an int, so 1.5
 				// draws a 1-pixel arc; each frame is disposed right after it is drawn.
@@ -358,8 +358,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			//绘制小圆
 			//画笔位置
-			Painter.FillEllipse(Brush.Brush, new RectangleF((float)ownAn / 2 + Padding.Left
-				, (float)ownAn / 2 + Padding.Top, An, An));
+			Painter.FillEllipse(Brush.Brush, new RectangleF(ownAn / 2 + Padding.Left
+				, ownAn / 2 + Padding.Top, An, An));
 			//小圆半径
 			ballR = ownAn / 3;
 
@@ -383,7 +383,7 @@ namespace BRADARA.Common.Controls.DSkinExt
 		/// <param name="padding"></param>
 		/// <param name="line"></param>
 		/// <returns></returns>
-		private Bitmap GenereateFrame(int angle, Color color, Size size, Padding padding, int line)
+		private Bitmap GenerateFrame(int angle, Color color, Size size, Padding padding, int line)
 		{
 			//创建预设背景图
 			Bitmap Btmp = new Bitmap(size.Width, size.Height);
@@ -401,8 +401,8 @@ namespace BRADARA.Common.Controls.DSkinExt
 
 			//画刷
 			LinearGradientBrush Brush = new LinearGradientBrush(
-				new PointF(-(float)Rect.Width / 10, (float)Rect.Height),
-				new PointF((float)Rect.Width, -(float)Rect.Height / 10),
+				new PointF(-Rect.Width / 10, Rect.Height),
+				new PointF(Rect.Width, -Rect.Height / 10),
 				Color.Transparent, color);
 			//画笔
 			Pen Pen = new Pen(Brush, line);
